@@ -5,12 +5,10 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Input.Touch;
 
 using System.IO.IsolatedStorage;
 using Microsoft.Xna.Framework.Storage;
-using Microsoft.Xna.Framework.Avatar;
 
 
 namespace WindowsGame2

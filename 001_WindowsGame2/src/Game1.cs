@@ -15,7 +15,7 @@ namespace WindowsGame2
     /// <summary>
     /// This is the main type for your game
     /// </summary>
-    public class Game1 : Microsoft.Xna.Framework.Game
+    public partial class Game1 : Microsoft.Xna.Framework.Game
     {
         // Control Flow Variables
         bool gamesaved = false;
@@ -47,6 +47,9 @@ namespace WindowsGame2
         private const int maxhoverlight = 200;
         private const int maxshardfire = 100;
         private const int maxgunburst = 250;
+
+        // The back buffer's height, as Initialize sets it.
+        private const int ScreenHeight = 720;
 
 
         private const int maxflare = 2;
@@ -221,7 +224,7 @@ namespace WindowsGame2
         /// <summary>
         /// Step in score needed per level.
         /// </summary>
-        int scoreneededmod = 10000;
+        int scoreneededmod = 0;
         int scoretime = 0;
         int powertime = 0;
         int powerupspawn = 0;
@@ -507,7 +510,6 @@ namespace WindowsGame2
 
         int currenttokens = 1; int totaltoken = 1;
 
-        bool gameover = false;
         bool endgame = false;
 
         int sunburstpower = 5;

@@ -431,7 +431,7 @@ namespace WindowsGame2
                 {
                     // Scale shrinks as particle scale grows: (1 - scale) / 1 gives 0.7 at scale
                     // 0.3 and zero at 1, and a value above 1 gives a mirrored negative scale.
-                    spriteBatch.Draw(particle1[p].sprite, particle1[p].position, null, new Color(particle1[p].alphavalue * 2, particle1[p].alphavalue * 2, particle1[p].alphavalue * 2, particle1[p].alphavalue * 2), particle1[p].rotationdraw * 2, particle1[p].center, (1 - particle1[p].scale) / 1, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle1[p].sprite, particle1[p].position, null, new Color(particle1[p].alphavalue * 2, particle1[p].alphavalue * 2, particle1[p].alphavalue * 2, particle1[p].alphavalue * 2), particle1[p].rotationdraw * 2, particle1[p].center, (float)((1 - particle1[p].scale) / 1), SpriteEffects.None, 0);
 
                 }
 
@@ -441,7 +441,7 @@ namespace WindowsGame2
                 {
                     // particle0 keeps its alpha at half the RGB multiplier, so under AlphaBlend it
                     // covers less than its brightness suggests.
-                    spriteBatch.Draw(particle0[p].sprite, particle0[p].position, null, new Color(particle0[p].alphavalue * 2, particle0[p].alphavalue * 2, particle0[p].alphavalue * 2, particle0[p].alphavalue), particle0[p].rotationdraw * 2, particle0[p].center, (1 - particle0[p].scale) / 1, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle0[p].sprite, particle0[p].position, null, new Color(particle0[p].alphavalue * 2, particle0[p].alphavalue * 2, particle0[p].alphavalue * 2, particle0[p].alphavalue), particle0[p].rotationdraw * 2, particle0[p].center, (float)((1 - particle0[p].scale) / 1), SpriteEffects.None, 0);
 
                 }
             }
@@ -455,7 +455,7 @@ namespace WindowsGame2
             {
                 if (particle1[p].alive)
                 {
-                    spriteBatch.Draw(particle1[p].sprite, particle1[p].position, null, new Color(particle1[p].alphavalue, particle1[p].alphavalue, particle1[p].alphavalue, particle1[p].alphavalue * 2), particle1[p].rotationdraw, particle1[p].center, (1 - particle1[p].scale) / 2, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle1[p].sprite, particle1[p].position, null, new Color(particle1[p].alphavalue, particle1[p].alphavalue, particle1[p].alphavalue, particle1[p].alphavalue * 2), particle1[p].rotationdraw, particle1[p].center, (float)((1 - particle1[p].scale) / 2), SpriteEffects.None, 0);
 
                 }
             }
@@ -511,7 +511,7 @@ namespace WindowsGame2
 
                     if (mode1)
                     {
-                        spriteBatch.Draw(particle21[p].sprite, particle21[p].position, null, new Color(particle21[p].alphavalue * 2, particle21[p].alphavalue * 2, particle21[p].alphavalue / 2, particle21[p].alphavalue * 2), 0.0f, particle21[p].center, particle21[p].scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(particle21[p].sprite, particle21[p].position, null, new Color(particle21[p].alphavalue * 2, particle21[p].alphavalue * 2, particle21[p].alphavalue / 2, particle21[p].alphavalue * 2), 0.0f, particle21[p].center, (float)particle21[p].scale, SpriteEffects.None, 0);
                     }
                 }
             }
@@ -540,7 +540,7 @@ namespace WindowsGame2
                 {
                     // Alpha is a third of alphavalue with white RGB; under additive blending the
                     // flare's strength comes mostly from the RGB, not this alpha.
-                    spriteBatch.Draw(particle5[p].sprite, particle5[p].position, null, new Color(255, 255, 255, particle5[p].alphavalue / 3), particle5[p].rotationdraw, particle5[p].center, (1 - particle5[p].scale) / 2, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle5[p].sprite, particle5[p].position, null, new Color(255, 255, 255, particle5[p].alphavalue / 3), particle5[p].rotationdraw, particle5[p].center, (float)((1 - particle5[p].scale) / 2), SpriteEffects.None, 0);
 
                 }
             }
@@ -578,7 +578,7 @@ namespace WindowsGame2
                 if (particle4[p].alive)
                 {
                     // Dividing by 3.5 keeps sparks small; at scale 0.3 the drawn scale is 0.2.
-                    spriteBatch.Draw(particle4[p].sprite, particle4[p].position, null, new Color(255, 255, 255, particle4[p].alphavalue), particle4[p].rotationdraw, particle4[p].center, (1 - particle4[p].scale) / 3.5f, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle4[p].sprite, particle4[p].position, null, new Color(255, 255, 255, particle4[p].alphavalue), particle4[p].rotationdraw, particle4[p].center, (float)((1 - particle4[p].scale) / 3.5f), SpriteEffects.None, 0);
 
                 }
             }
@@ -592,7 +592,7 @@ namespace WindowsGame2
             {
                 if (particle15[p].alive)
                 {
-                    spriteBatch.Draw(particle15[p].sprite, particle15[p].position, null, new Color(255, 255, 255, particle15[p].alphavalue), particle15[p].rotationdraw, particle15[p].center, (1 - particle15[p].scale) / 3.5f, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle15[p].sprite, particle15[p].position, null, new Color(255, 255, 255, particle15[p].alphavalue), particle15[p].rotationdraw, particle15[p].center, (float)((1 - particle15[p].scale) / 3.5f), SpriteEffects.None, 0);
 
                 }
             }
@@ -606,7 +606,7 @@ namespace WindowsGame2
             {
                 if (particle16[p].alive)
                 {
-                    spriteBatch.Draw(particle16[p].sprite, particle16[p].position, null, new Color(255, 255, 255, particle16[p].alphavalue), particle16[p].rotationdraw, particle16[p].center, (1 - particle16[p].scale) / 3.5f, SpriteEffects.None, 0);
+                    spriteBatch.Draw(particle16[p].sprite, particle16[p].position, null, new Color(255, 255, 255, particle16[p].alphavalue), particle16[p].rotationdraw, particle16[p].center, (float)((1 - particle16[p].scale) / 3.5f), SpriteEffects.None, 0);
 
                 }
             }
@@ -633,11 +633,11 @@ namespace WindowsGame2
                         // doubling its strength.
                         if (mode1)
                         {
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 3, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 3), SpriteEffects.None, 0);
                         }
                         if (mode2)
                         {
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 3, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 3), SpriteEffects.None, 0);
 
                         }
                     }
@@ -648,11 +648,11 @@ namespace WindowsGame2
 
                         if (mode1)
                         {
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 3, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 3), SpriteEffects.None, 0);
                         }
                         if (mode2)
                         {
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 3, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1, particle3[p].alphavalue * 1), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 3), SpriteEffects.None, 0);
                         }
                     }
                     spriteBatch.End();
@@ -666,11 +666,11 @@ namespace WindowsGame2
                         if (mode1)
                         {
                             // At scale 0.4 a non-zoomburst particle draws at 0.6 / 1.5 = 0.4.
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(255, 255, 255, particle3[p].alphavalue * 2), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 1.5f, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(255, 255, 255, particle3[p].alphavalue * 2), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 1.5f), SpriteEffects.None, 0);
                         }
                         if (mode2)
                         {
-                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(255, 255, 255, particle3[p].alphavalue * 2), particle3[p].rotationdraw, particle3[p].center, (1 - particle3[p].scale) / 1.5f, SpriteEffects.None, 0);
+                            spriteBatch.Draw(particle3[p].sprite, particle3[p].position, null, new Color(255, 255, 255, particle3[p].alphavalue * 2), particle3[p].rotationdraw, particle3[p].center, (float)((1 - particle3[p].scale) / 1.5f), SpriteEffects.None, 0);
                         }
                     }
                     spriteBatch.End();
@@ -705,11 +705,11 @@ namespace WindowsGame2
                 {
                     if (mode1)
                     {
-                        spriteBatch.Draw(particle6[p].sprite, particle6[p].position, null, new Color(255, 255, 255, particle6[p].alphavalue), particle6[p].rotationdraw, particle6[p].center, (1 - particle6[p].scale) / 1.5f, SpriteEffects.None, 0);
+                        spriteBatch.Draw(particle6[p].sprite, particle6[p].position, null, new Color(255, 255, 255, particle6[p].alphavalue), particle6[p].rotationdraw, particle6[p].center, (float)((1 - particle6[p].scale) / 1.5f), SpriteEffects.None, 0);
                     }
                     if (mode2)
                     {
-                        spriteBatch.Draw(particle6[p].sprite, particle6[p].position, null, new Color(255, 255, 255, particle6[p].alphavalue), particle6[p].rotationdraw, particle6[p].center, (1 - particle6[p].scale) / 1.5f, SpriteEffects.None, 0);
+                        spriteBatch.Draw(particle6[p].sprite, particle6[p].position, null, new Color(255, 255, 255, particle6[p].alphavalue), particle6[p].rotationdraw, particle6[p].center, (float)((1 - particle6[p].scale) / 1.5f), SpriteEffects.None, 0);
 
                     }
                 }
@@ -749,7 +749,7 @@ namespace WindowsGame2
                     {
                         // Sunburst particles draw only in mode1: a blended core at a third of (1 -
                         // scale) spinning twice as fast, then an additive glow at a seventh.
-                        spriteBatch.Draw(particle8[p].sprite, particle8[p].position, null, new Color(particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2), particle8[p].rotationdraw * 2, particle8[p].center, (1 - particle8[p].scale) / 3, SpriteEffects.None, 0);
+                        spriteBatch.Draw(particle8[p].sprite, particle8[p].position, null, new Color(particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2), particle8[p].rotationdraw * 2, particle8[p].center, (float)((1 - particle8[p].scale) / 3), SpriteEffects.None, 0);
 
                     }
                 }
@@ -764,7 +764,7 @@ namespace WindowsGame2
                 {
                     if (mode1)
                     {
-                        spriteBatch.Draw(particle8[p].sprite, particle8[p].position, null, new Color(particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2), particle8[p].rotationdraw, particle8[p].center, (1 - particle8[p].scale) / 7, SpriteEffects.None, 0);
+                        spriteBatch.Draw(particle8[p].sprite, particle8[p].position, null, new Color(particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2, particle8[p].alphavalue * 2), particle8[p].rotationdraw, particle8[p].center, (float)((1 - particle8[p].scale) / 7), SpriteEffects.None, 0);
 
                     }
                 }

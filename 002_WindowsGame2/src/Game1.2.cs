@@ -414,12 +414,12 @@ namespace WindowsGame2
 			// overruns the array or leaves null slots.
 			this.particle0 = new particleExplosion[60];
 			this.particle1 = new particleExplosion[60];
-			this.particle2 = new particleExplosion[this.maxfire];
+			this.particle2 = new particleExplosion[maxfire];
 			this.particle3 = new particleExplosion[60];
 			this.particle4 = new particleExplosion[30];
 			this.particle5 = new particleExplosion[2];
 			this.particle6 = new particleExplosion[70];
-			this.particle7 = new particleExplosion[this.maxshardfire];
+			this.particle7 = new particleExplosion[maxshardfire];
 			this.particle8 = new particleExplosion[50];
 			this.particle9 = new particleExplosion[maxgunburst];
 			this.particle10 = new particleExplosion[50];
@@ -432,7 +432,7 @@ namespace WindowsGame2
 			// an array.
 			this.particle18 = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle18"));
 			this.particle19 = new particleExplosion[30];
-			this.particle20 = new particleExplosion[this.maxhoverlight];
+			this.particle20 = new particleExplosion[maxhoverlight];
 			this.particle21 = new particleExplosion[maxplode3];
 			this.particle18.alphavalue = 1f;
 			this.particle18.scale = 1.0;
@@ -476,7 +476,7 @@ namespace WindowsGame2
 				this.particle1[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle1[i].scale = this.rand.NextDouble() / 2.0;
 			}
-			for (int i = 0; i < this.maxfire; i++)
+			for (int i = 0; i < maxfire; i++)
 			{
 				this.particle2[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\smoke4"));
 				this.particle2[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -506,8 +506,8 @@ namespace WindowsGame2
 				// Integer division happens before the cast, so each component is a whole number.
 				// For example, if maxshardfire is 200, a draw in -100..199 divided by 50 gives a
 				// value from -2 to 3. Next throws if maxshardfire is less than -100.
-				this.particle4[i].vectorX = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
-				this.particle4[i].vectorY = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
+				this.particle4[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				this.particle4[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
 			for (int i = 0; i < 2; i++)
 			{
@@ -523,7 +523,7 @@ namespace WindowsGame2
 				this.particle6[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle6[i].scale = 1.0;
 			}
-			for (int i = 0; i < this.maxshardfire; i++)
+			for (int i = 0; i < maxshardfire; i++)
 			{
 				this.particle7[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\shardfire1"));
 				// Only the last texture loaded, shardfire2, remains on each particle. The two
@@ -588,8 +588,8 @@ namespace WindowsGame2
 				this.particle15[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle15[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle15[i].scale = this.rand.NextDouble();
-				this.particle15[i].vectorX = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
-				this.particle15[i].vectorY = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
+				this.particle15[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				this.particle15[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
 			for (int i = 0; i < 40; i++)
 			{
@@ -597,8 +597,8 @@ namespace WindowsGame2
 				this.particle16[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle16[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle16[i].scale = this.rand.NextDouble();
-				this.particle16[i].vectorX = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
-				this.particle16[i].vectorY = (float)(this.rand.Next(-100, this.maxshardfire) / 50);
+				this.particle16[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				this.particle16[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
 			for (int i = 0; i < 70; i++)
 			{
@@ -612,7 +612,7 @@ namespace WindowsGame2
 				this.particle19[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\firelight"));
 				this.particle19[i].alphavalue = 1f;
 			}
-			for (int i = 0; i < this.maxhoverlight; i++)
+			for (int i = 0; i < maxhoverlight; i++)
 			{
 				this.particle20[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\hoverparticle"));
 				this.particle20[i].scale = this.rand.NextDouble() * 2.0;
@@ -909,8 +909,8 @@ namespace WindowsGame2
 				// have fixed sizes of 48 for bullets and bullets3, and maxbullets2 for bullets2.
 				this.bullets[i].center.Y = this.bullets[i].center.Y + 16f;
 			}
-			this.bullets2 = new GameObject[this.maxbullets2];
-			for (int i = 0; i < this.maxbullets2; i++)
+			this.bullets2 = new GameObject[maxbullets2];
+			for (int i = 0; i < maxbullets2; i++)
 			{
 				this.bullets2[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\Bullet2"));
 				this.bullets2[i].center.Y = this.bullets2[i].center.Y + 16f;
@@ -921,14 +921,14 @@ namespace WindowsGame2
 				this.bullets3[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\Bullet3"));
 				this.bullets3[i].center.Y = this.bullets3[i].center.Y + 16f;
 			}
-			this.plus = new GameObject[this.maxplus];
-			for (int i = 0; i < this.maxplus; i++)
+			this.plus = new GameObject[maxplus];
+			for (int i = 0; i < maxplus; i++)
 			{
 				this.plus[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\plus"));
 				this.plus[i].center.Y = this.plus[i].center.Y + 32f;
 			}
-			this.plus2 = new GameObject[this.maxplus];
-			for (int i = 0; i < this.maxplus; i++)
+			this.plus2 = new GameObject[maxplus];
+			for (int i = 0; i < maxplus; i++)
 			{
 				this.plus2[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\plus2"));
 				this.plus2[i].center.Y = this.plus2[i].center.Y + 32f;
