@@ -61,6 +61,7 @@ namespace WindowsGame2
 
         public void SaveGameData()
         {
+                checkStorage();
            
                 try
                 {
@@ -211,6 +212,7 @@ namespace WindowsGame2
 
         public void SaveGameData2()
         {
+            checkStorage();
 
             // This matches SaveGameData field for field, except that levelscomplete is written
             // without adding one.
