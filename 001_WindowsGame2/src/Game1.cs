@@ -606,9 +606,11 @@ namespace WindowsGame2
                                   catch { }
                                   // Music volume is the stored 0-25 style setting scaled into
                                   // MediaPlayer's 0..1 range; for example the default mus of 5
-                                  // gives a volume of 0.2. This runs only when a save file exists,
-                                  // so without one the player's volume is left as it was.
+                                  // gives a volume of 0.2, and the sound volume is scaled as the
+                                  // menus scale it. This runs only when a save file exists, so
+                                  // without one both volumes are left as they were.
                                   MediaPlayer.Volume = mus / 25;
+                                  SoundEffect.MasterVolume = sfx / 10;
                               }
                           }
 
