@@ -404,7 +404,7 @@ namespace WindowsGame2
                 GameSaveRequested = true;             
                 gamesaved = true;
             }
-            if(drawStart2 && !drawStart1)
+            if(drawStart2 && !drawStart1 && holdoff <= 0)
             {
                 drawStart2 = false;
             }

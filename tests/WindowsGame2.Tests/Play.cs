@@ -74,6 +74,29 @@ namespace WindowsGame2.Tests
             Press(Buttons.Start, 30);
         }
 
+        /// <summary>
+        /// From the start screen through the level list into a level, which opens on its start
+        /// prompt.
+        /// </summary>
+        public void StartLevel(int level)
+        {
+            ToMainMenu();
+            Press(Buttons.A, 40);
+            Set("levelvalue", level);
+            Press(Buttons.A);
+        }
+
+        /// <summary>
+        /// Starts a level and answers its start prompt with A.
+        /// </summary>
+        public void BeginLevel(int level)
+        {
+            StartLevel(level);
+            Press(Buttons.A);
+        }
+
+        public GameObject Ship => Get<GameObject>("character");
+
         private static FieldInfo Field(string name) =>
             typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
             ?? throw new ArgumentException("Game1 has no field " + name);

@@ -1,0 +1,183 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace WindowsGame2.Tests
+{
+    public class PlayTests
+    {
+        static readonly Vector2 Up = new Vector2(0, 1), Right = new Vector2(1, 0);
+
+        [Fact]
+        public void AOnTheStartPromptBeginsTheLevel()
+        {
+            using (var play = new Play())
+            {
+                play.StartLevel(1);
+                Assert.True(play.Get<bool>("drawStart2"));
+                Assert.True(play.Get<int>("holdoff") > 0);
+                play.Press(Buttons.A);
+                Assert.Equal(0, play.Get<int>("holdoff"));
+                Assert.False(play.Get<bool>("drawStart2"));
+            }
+        }
+
+        [Fact]
+        public void LeftStickMovesTheShipWithinThePlayArea()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                float x = play.Ship.position.X;
+                play.Frames(10, Play.Pad(left: Right));
+                Assert.Equal(x + 70, play.Ship.position.X, 1);
+                play.Frames(100, Play.Pad(left: Right + Up));
+                Assert.Equal(new Vector2(1180, 125), play.Ship.position);
+            }
+        }
+
+        [Fact]
+        public void BlueShotsMakeNoHeatRedShotsDoAndHeatDrainsAfterItsTimer()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Frames(30, Play.Pad(right: Up));
+                Assert.Equal(0f, play.Get<float>("overheated"));
+                Assert.Contains(play.Get<GameObject[]>("pulses"), p => p.alive && p.blue);
+
+                play.Frames(1, Play.Pad(right: Up, rightTrigger: 1));
+                Assert.Equal(8f, play.Get<float>("overheated"));
+                Assert.Equal(12, play.Get<int>("coolTimer"));
+                play.Frames(12);
+                Assert.Equal(8f, play.Get<float>("overheated"));
+                play.Frames(2);
+                Assert.Equal(7f, play.Get<float>("overheated"));
+            }
+        }
+
+        [Fact]
+        public void HeatAt100LocksTheGunOutUntilItIsGoneAndCoolingSpeedsTheDrain()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Set("upgradeValue3", 10f);
+                play.Set("overheated", 80f);
+                play.Frames(2, Play.Pad(right: Up, rightTrigger: 1));
+                Assert.Equal(12, play.Get<int>("alarm1"));
+                play.Frames(20, Play.Pad(right: Up, rightTrigger: 1));
+                Assert.True(play.Get<bool>("isOverheated"));
+                Assert.Equal(100f, play.Get<float>("overheated"));
+                Assert.True(play.Get<int>("coolTimer") > 12);
+
+                var pulses = play.Get<GameObject[]>("pulses");
+                play.Frames(40);
+                play.Frames(20, Play.Pad(right: Up));
+                Assert.DoesNotContain(pulses, p => p.alive);
+                Assert.True(play.Get<bool>("isOverheated"));
+                // 0.5 + 10/30 a frame empties 100 in 120 frames, where 200 are needed uncooled.
+                play.Frames(120);
+                Assert.False(play.Get<bool>("isOverheated"));
+                play.Frames(2, Play.Pad(right: Up));
+                Assert.Contains(pulses, p => p.alive);
+            }
+        }
+
+        [Fact]
+        public void FireHintsRunBlueRedWhiteAndTheFirstWhiteShotLetsEnemiesIn()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Frames(2, Play.Pad(right: Up, leftTrigger: 1));
+                Assert.False(play.Get<bool>("tutfire"));
+                play.Frames(20, Play.Pad(right: Up));
+                Assert.True(play.Get<bool>("neverfired2"));
+                play.Frames(2, Play.Pad(right: Up, rightTrigger: 1));
+                Assert.True(play.Get<bool>("neverfired3"));
+                play.Frames(30);
+                play.Frames(2, Play.Pad(right: Up, leftTrigger: 1));
+                Assert.True(play.Get<bool>("tutfire"));
+                play.Frames(80);
+                Assert.Contains(play.Get<GameObject[]>("spikes5"), s => s.alive);
+            }
+        }
+
+        [Fact]
+        public void ASpikeEndsTheRunAndAOnTheFailedScreenRestartsTheLevel()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Set("tutfire", true);
+                var spike = play.Get<GameObject[]>("spikes5")[0];
+                spike.alive = true;
+                spike.position = play.Ship.position;
+                play.Frames(1);
+                Assert.False(play.Ship.alive);
+                Assert.True(play.Get<bool>("gameover"));
+                play.Frames(101);
+                Assert.True(play.Get<bool>("gamepause"));
+                play.Press(Buttons.A);
+                Assert.False(play.Get<bool>("gameover"));
+                Assert.True(play.Ship.alive);
+                Assert.Equal(1, play.Get<int>("levelvalue"));
+                Assert.True(play.Get<bool>("drawStart2"));
+            }
+        }
+
+        [Fact]
+        public void AKillScoresAndDropsACoinThatPaysWhenTouched()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                var spike = play.Get<GameObject[]>("spikes5")[0];
+                spike.alive = true;
+                spike.position = play.Ship.position - new Vector2(0, 200);
+                play.Frames(12, Play.Pad(right: Up));
+                Assert.False(spike.alive);
+                Assert.Equal(5f, play.Get<float>("score"));
+
+                var coin = System.Array.Find(play.Get<planetObject[]>("collect2"), c => c.alive);
+                Assert.NotNull(coin);
+                float money = play.Get<float>("moneyValue");
+                coin.position = play.Ship.position;
+                play.Frames(1);
+                Assert.False(coin.alive);
+                Assert.Equal(money + 1, play.Get<float>("moneyValue"));
+            }
+        }
+
+        [Fact]
+        public void ReachingTheScoreNeededClearsTheLevelAndPays150()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                float money = play.Get<float>("moneyValue");
+                play.Set("score", play.Get<float>("scoreneeded"));
+                play.Frames(1);
+                Assert.True(play.Get<bool>("showlevelup"));
+                Assert.True(play.Get<bool>("gameover"));
+                Assert.Equal(money + 150, play.Get<float>("moneyValue"));
+            }
+        }
+
+        [Fact]
+        public void RedAndWhiteShotsRumbleThePadUntilTheCountRunsOut()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Frames(1, Play.Pad(right: Up, rightTrigger: 1));
+                Assert.Equal(16, play.Get<int>("vibrateCount"));
+                play.Frames(16);
+                Assert.Equal(0, play.Get<int>("vibrateCount"));
+                play.Frames(1, Play.Pad(right: Up, leftTrigger: 1));
+                Assert.Equal(16, play.Get<int>("vibrateCount"));
+            }
+        }
+    }
+}
