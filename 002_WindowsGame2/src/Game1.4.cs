@@ -988,7 +988,7 @@ namespace WindowsGame2
                             }
                         }
                     }
-                    if (!gameover && mMenuDelay < 0 && !upgrademenu && !mainmenu)
+                    if (gameover && showlevelup && mMenuDelay < 0 && !upgrademenu && !mainmenu)
                     {
                         // The level-up menu has three buttons (0..2), 125 px apart.
                         if (u1MenuOffset == 0 && u1MenuPos < 2)

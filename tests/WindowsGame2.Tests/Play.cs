@@ -76,14 +76,14 @@ namespace WindowsGame2.Tests
 
         /// <summary>
         /// From the start screen through the level list into a level, which opens on its start
-        /// prompt.
+        /// prompt once its loading screen is gone.
         /// </summary>
         public void StartLevel(int level)
         {
             ToMainMenu();
             Press(Buttons.A, 40);
             Set("levelvalue", level);
-            Press(Buttons.A);
+            Press(Buttons.A, 8);
         }
 
         /// <summary>
