@@ -8,28 +8,12 @@ namespace WindowsGame2.Tests
     {
         static readonly Vector2 Left = new Vector2(-1, 0), Right = new Vector2(1, 0);
 
-        // Plays a level to its level-up screen and waits until that screen takes input.
-        static void ClearLevel(Play play, int level)
-        {
-            play.BeginLevel(level);
-            play.Set("score", play.Get<float>("scoreneeded"));
-            play.Set("bossCurrent", 0);
-            play.Frames(40);
-            Assert.True(play.Get<bool>("showlevelup"));
-        }
-
-        static void Step(Play play, Vector2 stick)
-        {
-            play.Frames(1, Play.Pad(left: stick));
-            play.Frames(16);
-        }
-
         [Fact]
         public void AOnLevelUpGoesToTheNextLevelAndUnlocksIt()
         {
             using (var play = new Play())
             {
-                ClearLevel(play, 1);
+                play.ClearLevel(1);
                 play.Press(Buttons.A);
                 Assert.False(play.Get<bool>("showlevelup"));
                 Assert.False(play.Get<bool>("gameover"));
@@ -43,7 +27,7 @@ namespace WindowsGame2.Tests
         {
             using (var play = new Play())
             {
-                ClearLevel(play, 1);
+                play.ClearLevel(1);
                 play.Press(Buttons.B);
                 Assert.False(play.Get<bool>("showlevelup"));
                 Assert.Equal(1, play.Get<int>("levelvalue"));
@@ -57,14 +41,14 @@ namespace WindowsGame2.Tests
         {
             using (var play = new Play())
             {
-                ClearLevel(play, 1);
-                Step(play, Right);
-                Step(play, Right);
-                Step(play, Right);
+                play.ClearLevel(1);
+                play.Step(Right);
+                play.Step(Right);
+                play.Step(Right);
                 Assert.Equal(2, play.Get<int>("u1MenuPos"));
-                Step(play, Left);
+                play.Step(Left);
                 Assert.Equal(1, play.Get<int>("u1MenuPos"));
-                Step(play, Right);
+                play.Step(Right);
                 play.Press(Buttons.A, 40);
                 Assert.True(play.Get<bool>("mainmenu"));
                 Assert.True(play.Get<bool>("lMenuActive"));
@@ -87,13 +71,13 @@ namespace WindowsGame2.Tests
                 play.Press(Buttons.A);
                 Assert.Equal(450f, play.Get<float>("moneyValue"));
                 Assert.Equal(1f, play.Get<float>("upgradeValue1"));
-                Step(play, Right);
-                Step(play, Right);
+                play.Step(Right);
+                play.Step(Right);
                 play.Press(Buttons.A);
                 Assert.Equal(350f, play.Get<float>("moneyValue"));
                 Assert.Equal(1f, play.Get<float>("upgradeValue3"));
-                Step(play, Right);
-                Step(play, Right);
+                play.Step(Right);
+                play.Step(Right);
                 Assert.Equal(4f, play.Get<float>("cmenupos"));
                 play.Press(Buttons.A);
                 Assert.Equal(300f, play.Get<float>("moneyValue"));
@@ -102,7 +86,7 @@ namespace WindowsGame2.Tests
                 play.Set("upgradeValue5", 10f);
                 play.Press(Buttons.A);
                 Assert.Equal(300f, play.Get<float>("moneyValue"));
-                Step(play, Left);
+                play.Step(Left);
                 play.Set("moneyValue", 149f);
                 play.Press(Buttons.A);
                 Assert.Equal(149f, play.Get<float>("moneyValue"));
@@ -121,7 +105,7 @@ namespace WindowsGame2.Tests
             using (var play = new Play())
             {
                 play.Set("levelscomplete", 25f);
-                ClearLevel(play, 25);
+                play.ClearLevel(25);
                 play.Press(Buttons.A);
                 Assert.True(play.Get<bool>("showending"));
                 Assert.True(play.Get<bool>("mainmenu"));

@@ -10,13 +10,6 @@ namespace WindowsGame2.Tests
     {
         static readonly Vector2 Up = new Vector2(0, 1), Down = new Vector2(0, -1), Left = new Vector2(-1, 0), Right = new Vector2(1, 0);
 
-        // Holds the left stick long enough for one step of a menu's input delay.
-        static void Step(Play play, Vector2 stick)
-        {
-            play.Frames(1, Play.Pad(left: stick));
-            play.Frames(16);
-        }
-
         [Fact]
         public void StartMakesItsPadTheOneReadAndSlidesTheMainMenuIn()
         {
@@ -39,13 +32,13 @@ namespace WindowsGame2.Tests
                 bool exiting = false;
                 play.Game.Exiting += (sender, e) => exiting = true;
                 play.ToMainMenu();
-                Step(play, Down);
-                Step(play, Down);
-                Step(play, Down);
+                play.Step(Down);
+                play.Step(Down);
+                play.Step(Down);
                 Assert.Equal(3, play.Get<int>("mMenuPos"));
-                Step(play, Up);
+                play.Step(Up);
                 Assert.Equal(2, play.Get<int>("mMenuPos"));
-                Step(play, Down);
+                play.Step(Down);
                 play.Press(Buttons.A);
                 Assert.True(exiting);
             }
@@ -64,14 +57,14 @@ namespace WindowsGame2.Tests
                 Assert.Equal(1, play.Get<int>("mMenuPos"));
 
                 play.Press(Buttons.A, 40);
-                Step(play, Right);
+                play.Step(Right);
                 Assert.Equal(2, play.Get<int>("levelvalue"));
                 play.Press(Buttons.A);
                 Assert.True(play.Get<bool>("mainmenu"));
-                Step(play, Down);
+                play.Step(Down);
                 Assert.Equal(7, play.Get<int>("levelvalue"));
-                Step(play, Up);
-                Step(play, Left);
+                play.Step(Up);
+                play.Step(Left);
                 Assert.Equal(1, play.Get<int>("levelvalue"));
                 play.Press(Buttons.A);
                 Assert.False(play.Get<bool>("mainmenu"));
@@ -95,21 +88,21 @@ namespace WindowsGame2.Tests
                 Assert.True(play.Get<bool>("updategame"));
 
                 play.Press(Buttons.Start);
-                Step(play, Down);
-                Step(play, Left);
+                play.Step(Down);
+                play.Step(Left);
                 Assert.Equal(8f, play.Get<float>("sfx"));
-                Step(play, Down);
-                Step(play, Left);
+                play.Step(Down);
+                play.Step(Left);
                 Assert.Equal(4f, play.Get<float>("mus"));
-                Step(play, Up);
-                Step(play, Up);
+                play.Step(Up);
+                play.Step(Up);
                 play.Press(Buttons.A);
                 Assert.False(play.Get<bool>("gamepause"));
 
                 play.Press(Buttons.Start);
-                Step(play, Down);
-                Step(play, Down);
-                Step(play, Down);
+                play.Step(Down);
+                play.Step(Down);
+                play.Step(Down);
                 play.Press(Buttons.A);
                 Assert.True(play.Get<bool>("mainmenu"));
             }
@@ -121,17 +114,17 @@ namespace WindowsGame2.Tests
             using (var play = new Play())
             {
                 play.ToMainMenu();
-                Step(play, Down);
+                play.Step(Down);
                 play.Press(Buttons.A, 60);
                 Assert.True(play.Get<bool>("oMenuActive"));
-                Step(play, Left);
+                play.Step(Left);
                 Assert.Equal(8f, play.Get<float>("sfx"));
                 Assert.Equal(0.8f, SoundEffect.MasterVolume, 3);
-                Step(play, Down);
-                Step(play, Right);
+                play.Step(Down);
+                play.Step(Right);
                 Assert.Equal(6f, play.Get<float>("mus"));
                 Assert.Equal(6f / 25, MediaPlayer.Volume, 3);
-                Step(play, Down);
+                play.Step(Down);
                 play.Press(Buttons.A, 60);
                 Assert.False(play.Get<bool>("oMenuActive"));
                 Assert.Equal(1, play.Get<int>("mMenuPos"));

@@ -95,6 +95,26 @@ namespace WindowsGame2.Tests
             Press(Buttons.A);
         }
 
+        /// <summary>
+        /// Plays a level to its level-up screen and waits until that screen takes input.
+        /// </summary>
+        public void ClearLevel(int level)
+        {
+            BeginLevel(level);
+            Set("score", Get<float>("scoreneeded"));
+            Set("bossCurrent", 0);
+            Frames(40);
+        }
+
+        /// <summary>
+        /// Holds the left stick long enough for one step of a menu's input delay.
+        /// </summary>
+        public void Step(Vector2 stick)
+        {
+            Frames(1, Pad(left: stick));
+            Frames(16);
+        }
+
         public GameObject Ship => Get<GameObject>("character");
 
         private static FieldInfo Field(string name) =>

@@ -26,21 +26,13 @@ namespace WindowsGame2.Tests
             return printed.ToString();
         }
 
-        static void ClearLevel(Play play, int level)
-        {
-            play.BeginLevel(level);
-            play.Set("score", play.Get<float>("scoreneeded"));
-            play.Set("bossCurrent", 0);
-            play.Frames(40);
-        }
-
         [Fact]
         public void TrialStopsAtLevel4AndOffersTheMarketplace()
         {
             using (var play = new Play())
             {
                 play.Set("levelscomplete", 4f);
-                ClearLevel(play, 4);
+                play.ClearLevel(4);
                 Assert.True(play.Get<bool>("showlevelup"));
                 Assert.Contains("Marketplace", Printed(() => play.Press(Buttons.A)));
                 play.Press(Buttons.B);
@@ -78,7 +70,7 @@ namespace WindowsGame2.Tests
                 play.Set("tutfire", true);
                 play.Set("upgradeValue3", 2f);
                 play.Set("moneyValue", 500f);
-                ClearLevel(play, 1);
+                play.ClearLevel(1);
                 Assert.True(File.Exists(play.SaveFile));
                 Assert.Equal(4 * 9 + 1, new FileInfo(play.SaveFile).Length);
             }
