@@ -217,7 +217,7 @@ namespace WindowsGame2
                                         CreateBlastLight3(i);
                                         CreateSunBurst2(i, j);
                                         bullets[i].alive = false;
-                                        shardrect = new Rectangle(-1, -1, -1, -1);
+                                        bulletrect = new Rectangle(-1, -1, -1, -1);
                                         if (founddead > 0)
                                         {
                                             founddead = 0;
@@ -767,10 +767,9 @@ namespace WindowsGame2
                         // 100 frames it moves 100*100/30000, about 0.33 units per frame.
                         collect[i].dropper += 1 * speedmult;
                         collect[i].position.Y += (collect[i].dropper) * (collect[i].dropper) / 30000;
-                        // The direction is picked by the parity of planet1[i].orbit2, not
-                        // collect[i]'s, so planet1 must have at least maxcollect entries. An even
-                        // value drifts left at orbit2*speedmult/2; an odd one drifts right.
-                        if (Math.Round(planet1[i].orbit2 / 2.0f) == planet1[i].orbit2 / 2.0f)
+                        // The direction is picked by the parity of orbit2. An even value drifts
+                        // left at orbit2*speedmult/2; an odd one drifts right.
+                        if (Math.Round(collect[i].orbit2 / 2.0f) == collect[i].orbit2 / 2.0f)
                         {
                             if (collect[i].position.Y > 0)
                             {
@@ -972,7 +971,7 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                     // dropper is tracked here, but the fall itself is a constant 3 per frame.
                     planet1[i].dropper += 1f * speedmult;
                     planet1[i].position.Y += 3f;
-                    if (Math.Round(planet1[i].orbit / 2.0f) == planet1[i].orbit)
+                    if (Math.Round(planet1[i].orbit / 2.0f) == planet1[i].orbit / 2.0f)
                     {
                         if (planet1[i].position.Y > 0)
                         {

@@ -308,7 +308,7 @@ namespace WindowsGame2
                 }
                 else
                 {
-                    spikes[icount4].position += spikes[icount4].velocity;
+                    spikes4[icount4].position += spikes4[icount4].velocity;
                 }
                 // fire
 

@@ -428,15 +428,11 @@ namespace WindowsGame2
                                     }
 
                                 }
-                                // A bounce pulse kills the enemy without touching its shields,
-                                // then runs UpdatePulses again from slot 0 while this pass is
-                                // still under way.
-                                if (pulses[i].bounce == true)
+                                // A bounce pulse kills the enemy without touching its shields.
+                                else if (pulses[i].bounce == true)
                                 {
                                     CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                     collect[j].alive = false;
-
-                                    UpdatePulses();
                                 }
                                 else
                                 {
@@ -598,10 +594,6 @@ namespace WindowsGame2
                                     CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                     bullets[j].alive = false;
                                     pulses[i].alive = false;
-
-                                    // Runs the whole pulse pass again from slot 0 while this one
-                                    // is still in progress. Every pulse may move twice this frame.
-                                    UpdatePulses();
                                 }
 
 
@@ -643,8 +635,6 @@ namespace WindowsGame2
                                     CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                     bullets2[j].alive = false;
                                     pulses[i].alive = false;
-
-                                    UpdatePulses();
                                 }
 
 
@@ -685,8 +675,6 @@ namespace WindowsGame2
                                         CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                         bullets3[j].alive = false;
                                         pulses[i].alive = false;
-
-                                        UpdatePulses();
                                     }
 
 
@@ -723,8 +711,8 @@ namespace WindowsGame2
 
                             if (projectilerect.Intersects(planetrect) && planet1[j].alive == true)
                             {
-                                // Planets are destroyed only while not yet marked as hit. Even
-                                // when that check fails, the pulse is still used up below.
+                                // Planets are destroyed only while not yet marked as hit. When
+                                // that check fails, the pulse is still used up below.
                                 if (planet1[j].hit == false)
                                 {
                                     // Clears flip so that a later boss hit by this pulse counts as
@@ -754,13 +742,14 @@ namespace WindowsGame2
                                         founddead = 0;
                                     }
 
-                                    pulses[i].alive = false;
                                     planet1[j].alive = false;
 
                                     killedenemy = true;
                                 }
-
-                                pulses[i].alive = false;
+                                else
+                                {
+                                    pulses[i].alive = false;
+                                }
                             }
                         }
 
@@ -797,8 +786,6 @@ namespace WindowsGame2
                                     CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                     ship.alive = false;
                                     pulses[i].alive = false;
-
-                                    UpdatePulses();
                                 }
                             }
 
@@ -833,8 +820,6 @@ namespace WindowsGame2
                                     CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                     ship2.alive = false;
                                     pulses[i].alive = false;
-
-                                    UpdatePulses();
                                 }
 
                                 shipsheild2.alphavalue = 1;
@@ -878,8 +863,6 @@ namespace WindowsGame2
                                         CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                         spikes[j].alive = false;
                                         pulses[i].alive = false;
-
-                                        UpdatePulses();
                                     }
                                 }
 
@@ -920,8 +903,6 @@ namespace WindowsGame2
                                         CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                         spikes2[j].alive = false;
                                         pulses[i].alive = false;
-
-                                        UpdatePulses();
                                     }
                                 }
 
@@ -968,8 +949,6 @@ namespace WindowsGame2
                                             CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                             spikes3[j].alive = false;
                                             pulses[i].alive = false;
-
-                                            UpdatePulses();
                                         }
                                     }
                                 }
@@ -1011,8 +990,6 @@ namespace WindowsGame2
                                         CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                         spikes4[j].alive = false;
                                         pulses[i].alive = false;
-
-                                        UpdatePulses();
                                     }
                                 }
 
@@ -1048,8 +1025,6 @@ namespace WindowsGame2
                                         CreateFallingStar(pulses[i].position.X, pulses[i].position.Y);
                                         spikes5[j].alive = false;
                                         pulses[i].alive = false;
-
-                                        UpdatePulses();
                                     }
                                 }
 

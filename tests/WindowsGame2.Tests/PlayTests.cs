@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -162,6 +163,78 @@ namespace WindowsGame2.Tests
                 Assert.True(play.Get<bool>("showlevelup"));
                 Assert.True(play.Get<bool>("gameover"));
                 Assert.Equal(money + 150, play.Get<float>("moneyValue"));
+            }
+        }
+
+        [Fact]
+        public void AWhiteShotThatHitsABulletLeavesTheOtherShotsMovingOnce()
+        {
+            using (var play = new Play())
+            {
+                play.BeginLevel(1);
+                play.Frames(1, Play.Pad(right: Up));
+                play.Frames(1, Play.Pad(right: Up, leftTrigger: 1));
+                var pulses = play.Get<GameObject[]>("pulses");
+                var white = System.Array.Find(pulses, p => p.alive && p.bounce);
+                var others = System.Array.FindAll(pulses, p => p.alive && !p.bounce);
+                Assert.NotEmpty(others);
+                var bullet = play.Get<GameObject[]>("bullets")[0];
+                bullet.alive = true;
+                bullet.velocity = Vector2.Zero;
+                bullet.position = white.position + white.velocity + new Vector2(64 + 10, 64 + 25);
+                var expected = System.Array.ConvertAll(others, p => p.position + p.velocity);
+                play.Frames(1);
+                Assert.False(bullet.alive);
+                Assert.Equal(expected, System.Array.ConvertAll(others, p => p.position));
+            }
+        }
+
+        [Fact]
+        public void AsteroidsAndCollectablesDriftLeftOnEvenOrbitsAndRightOnOddOnes()
+        {
+            using (var play = new Play())
+            {
+                // Level 2 opens on its shop, which Start leaves for the level.
+                play.Set("levelscomplete", 2f);
+                play.StartLevel(2);
+                play.Press(Buttons.X);
+                play.Press(Buttons.Start);
+                play.Set("tutfire", true);
+                var asteroids = play.Get<planetObject[]>("planet1");
+                var collect = play.Get<planetObject[]>("collect");
+                asteroids[0].alive = asteroids[1].alive = collect[0].alive = collect[1].alive = true;
+                asteroids[0].orbit = 4;
+                asteroids[1].orbit = 5;
+                collect[0].orbit2 = 4;
+                collect[1].orbit2 = 5;
+                asteroids[0].position = new Vector2(600, 100);
+                asteroids[1].position = new Vector2(900, 100);
+                collect[0].position = new Vector2(300, 200);
+                collect[1].position = new Vector2(1000, 300);
+                play.Frames(1);
+                Assert.True(asteroids[0].position.X < 600);
+                Assert.True(asteroids[1].position.X > 900);
+                Assert.True(collect[0].position.X < 300);
+                Assert.True(collect[1].position.X > 1000);
+            }
+        }
+
+        [Fact]
+        public void SpikesAroundTheSecondBossMoveByTheirOwnVelocity()
+        {
+            using (var play = new Play())
+            {
+                Guide.SimulateTrialMode = false;
+                play.Set("levelscomplete", 9f);
+                play.BeginLevel(9);
+                Assert.True(play.Get<bool>("boss2active"));
+                var spike = play.Get<GameObject[]>("spikes4")[10];
+                spike.alive = true;
+                spike.velocity = new Vector2(2, 3);
+                spike.position = new Vector2(600, 300);
+                play.Frames(1);
+                // The boss's push comes on top of the spike's own fall.
+                Assert.Equal(new Vector2(602, 306), spike.position);
             }
         }
 
