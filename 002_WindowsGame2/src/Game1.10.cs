@@ -219,9 +219,7 @@ namespace WindowsGame2
                 }
                 if (particle0[i].alive)
                 {
-                    // particle0 advances by particle1's rotate value at the same index, not its
-                    // own.
-                    particle0[i].rotationdraw += (float)particle1[i].rotate;
+                    particle0[i].rotationdraw += (float)particle0[i].rotate;
                     particle0[i].scale -= (float)0.03;
                     particle0[i].alphavalue -= 0.025f;
                     if (particle0[i].alphavalue < 0)
@@ -788,8 +786,8 @@ namespace WindowsGame2
         }
 
         /// <summary>
-        /// Drawn twice in separate additive batches, the first pass turned by 180 and with alpha
-        /// doubled, so the two layers add up. The 180 is taken as radians by Draw.
+        /// Drawn twice in separate additive batches, the first pass turned by a half turn and with
+        /// alpha doubled, so the two layers add up.
         /// </summary>
         public void DrawDestruction2()
         {
@@ -799,7 +797,7 @@ namespace WindowsGame2
                 if (particle17[i].alive)
                 {
                     // Colour channels come from alphavalue, so the tint darkens as well as fades.
-                    spriteBatch.Draw(particle17[i].sprite, particle17[i].position, null, new Color(particle17[i].alphavalue, particle17[i].alphavalue, particle17[i].alphavalue, ((particle17[i].alphavalue) * 2)), particle17[i].rotationdraw + 180, particle17[i].center, new Vector2((float)particle17[i].scale * 2, (float)particle17[i].scale * 2), SpriteEffects.None, 0f);
+                    spriteBatch.Draw(particle17[i].sprite, particle17[i].position, null, new Color(particle17[i].alphavalue, particle17[i].alphavalue, particle17[i].alphavalue, ((particle17[i].alphavalue) * 2)), particle17[i].rotationdraw + MathHelper.Pi, particle17[i].center, new Vector2((float)particle17[i].scale * 2, (float)particle17[i].scale * 2), SpriteEffects.None, 0f);
 
 
                 }

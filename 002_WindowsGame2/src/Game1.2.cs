@@ -773,10 +773,8 @@ namespace WindowsGame2
 			for (int i = 1; i < 6; i++)
 			{
 				this.cMenuLocked2[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\uMenuElementL"));
-				// These copies assign the field to itself, so every cMenuLocked2 overlay stays at
-				// its default position and does not follow the cMenuLocked tiles.
-				this.cMenuLocked2[i].position.X = this.cMenuLocked2[i].position.X;
-				this.cMenuLocked2[i].position.Y = this.cMenuLocked2[i].position.Y;
+				this.cMenuLocked2[i].position.X = this.cMenuLocked[i].position.X;
+				this.cMenuLocked2[i].position.Y = this.cMenuLocked[i].position.Y;
 			}
 			// The lock overlays copy the grid positions, so they must be created after the grid is
 			// laid out above.

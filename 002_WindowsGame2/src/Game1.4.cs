@@ -1073,9 +1073,9 @@ namespace WindowsGame2
                             if (uMenuPos == 4)
                             {
                                 uText.sprite = Content.Load<Texture2D>("Sprites/desc5");
-                                if (Upgrade5 == 0) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc2a");
-                                if (Upgrade5 == 1) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc2b");
-                                if (Upgrade5 == 2) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc2c");
+                                if (Upgrade5 == 0) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc3a");
+                                if (Upgrade5 == 1) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc3b");
+                                if (Upgrade5 == 2) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc3c");
                                 if (Upgrade5 == 3) uText2.sprite = Content.Load<Texture2D>(@"Sprites\desc1d");
                             }
                         }

@@ -397,16 +397,14 @@ namespace WindowsGame2
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && spikes4[i].alive)
                     {
-                        // Before a spikes4 enemy dies, every bullets2 entry whose tofollow equals
-                        // this spike's index is removed with sparks, and each counts once in
-                        // stat2. Bullets spawned by CreateBullets2 carry tofollow 0, so they are
-                        // also removed whenever spikes4[0] is caught in the blast.
+                        // Before a spikes4 enemy dies, every live bullets2 entry whose tofollow
+                        // equals this spike's index is removed with sparks, and each counts once in
+                        // stat2.
                         for (int j = 0; j < maxbullets2; j++)
                         {
-                            if (bullets2[j].tofollow == i)
+                            if (bullets2[j].tofollow == i && bullets2[j].alive)
                             {
-                                // founddead is not zeroed here, so how many sparks each following
-                                // bullet gets depends on what the previous spawner left.
+                                founddead = 0;
                                 CreateSparks2(j);
                                 stat2++;
                                 bullets2[j].alive = false;
@@ -930,8 +928,10 @@ namespace WindowsGame2
             {
                 if (!bullets2[i].alive)
                 {
-                    // tofollow 0 ties this shot to spikes4[0] for the splash-damage cleanup.
-                    bullets2[i].tofollow = 0;
+                    // tofollow -1 ties this shot to no spikes4 enemy, and relativeposition 0
+                    // keeps it out of the orbit a slot's earlier follower had.
+                    bullets2[i].tofollow = -1;
+                    bullets2[i].relativeposition = 0;
 
                     bullets2[i].alive = true;
                     bullets2[i].position.X = posX;
