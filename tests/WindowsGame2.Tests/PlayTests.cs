@@ -181,6 +181,8 @@ namespace WindowsGame2.Tests
                 var bullet = play.Get<GameObject[]>("bullets")[0];
                 bullet.alive = true;
                 bullet.velocity = Vector2.Zero;
+                // Next frame's white hit box starts 64 right and down of the shot; a bullet's starts
+                // 10 left and 25 up of the bullet.
                 bullet.position = white.position + white.velocity + new Vector2(64 + 10, 64 + 25);
                 var expected = System.Array.ConvertAll(others, p => p.position + p.velocity);
                 play.Frames(1);
