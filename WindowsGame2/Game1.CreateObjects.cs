@@ -45,7 +45,7 @@ namespace WindowsGame2
                         }
                     }
 
-                    for (int i2 = 0; i2 < 48; i2++)
+                    for (int i2 = 0; i2 < maxbullets; i2++)
                     {
                         if (bullets[i2].alive)
                         {
@@ -63,7 +63,7 @@ namespace WindowsGame2
                             bullets2[i2].alive = false;
                         }
                     }
-                    for (int i2 = 0; i2 < 48; i2++)
+                    for (int i2 = 0; i2 < maxbullets3; i2++)
                     {
                         if (bullets3[i2].alive)
                         {
@@ -174,9 +174,7 @@ namespace WindowsGame2
                         }
                     }
 
-                    // The bullets and bullets3 pools are walked with a literal 48 rather than a
-                    // max field. These bounds must match those array lengths.
-                    for (int i2 = 0; i2 < 48; i2++)
+                    for (int i2 = 0; i2 < maxbullets; i2++)
                     {
                         if (bullets[i2].alive)
                         {
@@ -194,7 +192,7 @@ namespace WindowsGame2
                             bullets2[i2].alive = false;
                         }
                     }
-                    for (int i2 = 0; i2 < 48; i2++)
+                    for (int i2 = 0; i2 < maxbullets3; i2++)
                     {
                         if (bullets3[i2].alive)
                         {
@@ -270,8 +268,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateExplosion(float xpos, float ypos)
         {
-            // The 60 must match the length of particle1.
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < maxplode; i++)
             {
                 if (!particle1[i].alive)
                 {
@@ -441,7 +438,7 @@ namespace WindowsGame2
                     }
                 }
             }
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets; i++)
             {
                 if (bullets[i].alive)
                 {
@@ -480,7 +477,7 @@ namespace WindowsGame2
                     }
                 }
             }
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets3; i++)
             {
                 if (bullets3[i].alive)
                 {
@@ -559,7 +556,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateExplosionB(float x, float y)
         {
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < maxplode; i++)
             {
                 if (!particle1[i].alive)
                 {
@@ -780,7 +777,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSparks(int createIndex)
         {
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < maxsparks; i++)
             {
                 if (!particle4[i].alive)
                 {
@@ -804,7 +801,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSparks2(int createIndex)
         {
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < maxsparks2; i++)
             {
                 if (!particle15[i].alive)
                 {
@@ -828,7 +825,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSparks3(int createIndex)
         {
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < maxsparks3; i++)
             {
                 if (!particle16[i].alive)
                 {
@@ -853,7 +850,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateBullets(float direction, int createIndex)
         {
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets; i++)
             {
                 if (!bullets[i].alive)
                 {
@@ -1020,7 +1017,7 @@ namespace WindowsGame2
             int temp_numberX = rand.Next(0, maxturrets);
             int temp_numberY = rand.Next(0, maxturrets);
 
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets3; i++)
             {
                 if (!bullets3[i].alive)
                 {
@@ -1102,7 +1099,7 @@ namespace WindowsGame2
         public void CreatePlus3(float posX, float posY)
         {
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < maxplus3; i++)
             {
                 if (!plus3[i].alive)
                 {
@@ -1173,7 +1170,7 @@ namespace WindowsGame2
         public void CreateDisrupt(int createIndex)
         {
             founddead = 0;
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdisrupt; i++)
             {
                 if (!particle6[i].alive)
                 {
@@ -1198,7 +1195,7 @@ namespace WindowsGame2
         {
             FXsplode.Play();
             founddead = 0;
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdisrupt; i++)
             {
                 if (!particle6[i].alive)
                 {
@@ -1221,7 +1218,7 @@ namespace WindowsGame2
         public void CreateSwirls(int createIndex)
         {
             founddead = 0;
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxswirls; i++)
             {
                 if (!particle10[i].alive)
                 {
@@ -1247,7 +1244,7 @@ namespace WindowsGame2
         public void CreateDestruction(float X_Index, float Y_Index)
         {
             founddead = 0;
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy; i++)
             {
                 if (!particle14[i].alive)
                 {
@@ -1278,7 +1275,7 @@ namespace WindowsGame2
             // Crystal spawning does not read founddead, so zeroing it on the line above only
             // affects the particle17 loop below.
             CreateCrystal(X_Index, Y_Index);
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy2; i++)
             {
                 if (!particle17[i].alive)
                 {
@@ -1301,7 +1298,7 @@ namespace WindowsGame2
         public void CreateFireLight(float X_Index, float Y_Index)
         {
             founddead = 0;
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < maxfirelight; i++)
             {
                 if (!particle19[i].alive)
                 {
@@ -1346,7 +1343,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSunBurst1(int createIndex, int createIndex4)
         {
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxsunburst; i++)
             {
                 if (!particle8[i].alive)
                 {
@@ -1392,7 +1389,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSunBurst2(int createIndex, int createIndex4)
         {
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxsunburst; i++)
             {
                 if (!particle8[i].alive)
                 {

@@ -44,9 +44,7 @@ namespace WindowsGame2
                 // gives a negative height.
                 spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(boss1.position.X) - 140, (int)(boss1.position.Y) + maxplode3, (boss1.sprite.Width) - 240, (boss1.sprite.Height) - 390), Color.Red);
 
-                // This loop runs over 50 pulses whether or not each one is alive, so the pulses
-                // array must hold at least 50 entries.
-                for (int i = 0; i < 50; i++)
+                for (int i = 0; i < maxpulses; i++)
                 {
                     // maxturrets is used here, and in the bullet loops below, as a pixel offset,
                     // so changing the turret count also shifts these boxes.
@@ -70,9 +68,7 @@ namespace WindowsGame2
 
                 }
 
-                // Fixed count of 48, while bullets2 uses maxbullets2; bullets and bullets3 must
-                // hold at least 48 entries.
-                for (int i = 0; i < 48; i++)
+                for (int i = 0; i < maxbullets; i++)
                 {
                     spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets[i].position.X) - maxturrets, (int)(bullets[i].position.Y) - 25, (bullets[i].sprite.Width) - 14, (bullets[i].sprite.Height) - 14), Color.Red);
                 }
@@ -80,7 +76,7 @@ namespace WindowsGame2
                 {
                     spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets2[i].position.X) - maxturrets, (int)(bullets2[i].position.Y) - 25, (bullets2[i].sprite.Width) - 14, (bullets2[i].sprite.Height) - 14), Color.Red);
                 }
-                for (int i = 0; i < 48; i++)
+                for (int i = 0; i < maxbullets3; i++)
                 {
                     spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets3[i].position.X) - maxturrets, (int)(bullets3[i].position.Y) - 25, (bullets3[i].sprite.Width) - 14, (bullets3[i].sprite.Height) - 14), Color.Red);
                 }

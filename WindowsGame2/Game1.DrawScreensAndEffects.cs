@@ -383,8 +383,7 @@ namespace WindowsGame2
 
         public void DrawPlus3()
         {
-            // Only the first eight plus3 entries are drawn, so the array needs at least eight.
-            for (int p = 0; p < 8; p++)
+            for (int p = 0; p < maxplus3; p++)
             {
                 if (plus3[p].alive)
                 {
@@ -404,9 +403,7 @@ namespace WindowsGame2
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
 
-            // The explosion pools are walked to a fixed 60, so particle0 and particle1 must each
-            // hold at least 60 entries.
-            for (int p = 0; p < 60; p++)
+            for (int p = 0; p < maxplode; p++)
             {
                 if (particle1[p].alive)
                 {
@@ -415,7 +412,7 @@ namespace WindowsGame2
             }
             spriteBatch.End();
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 60; p++)
+            for (int p = 0; p < maxplode; p++)
             {
                 if (particle1[p].alive)
                 {
@@ -451,7 +448,7 @@ namespace WindowsGame2
             // The additive pass redraws particle1 at half size and single rotation speed as a glow
             // over the alpha-blended core.
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 60; p++)
+            for (int p = 0; p < maxplode; p++)
             {
                 if (particle1[p].alive)
                 {
@@ -534,7 +531,7 @@ namespace WindowsGame2
         public void DrawFlare()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 2; p++)
+            for (int p = 0; p < maxflare; p++)
             {
                 if (particle5[p].alive)
                 {
@@ -571,9 +568,7 @@ namespace WindowsGame2
         public void DrawSparks()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            // Spark pools are read to fixed sizes: 30 for particle4 and particle15, 40 for
-            // particle16.
-            for (int p = 0; p < 30; p++)
+            for (int p = 0; p < maxsparks; p++)
             {
                 if (particle4[p].alive)
                 {
@@ -588,6 +583,7 @@ namespace WindowsGame2
         public void DrawSparks2()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
+            // particle15 is drawn only to 30 of its maxsparks2 slots.
             for (int p = 0; p < 30; p++)
             {
                 if (particle15[p].alive)
@@ -602,7 +598,7 @@ namespace WindowsGame2
         public void DrawSparks3()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 40; p++)
+            for (int p = 0; p < maxsparks3; p++)
             {
                 if (particle16[p].alive)
                 {
@@ -698,8 +694,7 @@ namespace WindowsGame2
         public void DrawDisrupt()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            // The disrupt pool is read to 70, so particle6 must hold at least 70 entries.
-            for (int p = 0; p < 70; p++)
+            for (int p = 0; p < maxdisrupt; p++)
             {
                 if (particle6[p].alive)
                 {
@@ -720,7 +715,7 @@ namespace WindowsGame2
         public void DrawSunBurst()
         {
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
-            for (int p = 0; p < 50; p++)
+            for (int p = 0; p < maxsunburst; p++)
             {
                 if (particle8[p].alive)
                 {
@@ -730,7 +725,7 @@ namespace WindowsGame2
             spriteBatch.End();
 
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 50; p++)
+            for (int p = 0; p < maxsunburst; p++)
             {
                 if (particle8[p].alive)
                 {
@@ -741,7 +736,7 @@ namespace WindowsGame2
 
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
 
-            for (int p = 0; p < 50; p++)
+            for (int p = 0; p < maxsunburst; p++)
             {
                 if (particle8[p].alive)
                 {
@@ -758,7 +753,7 @@ namespace WindowsGame2
             spriteBatch.End();
 
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.Additive);
-            for (int p = 0; p < 50; p++)
+            for (int p = 0; p < maxsunburst; p++)
             {
                 if (particle8[p].alive)
                 {

@@ -16,7 +16,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSunBurst3(int createIndex, int createIndex4)
         {
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxsunburst; i++)
             {
                 if (particle8[i].alive == false)
                 {
@@ -151,7 +151,7 @@ namespace WindowsGame2
         /// </summary>
         public void CreateFlare()
         {
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < maxflare; i++)
             {
                 if (particle5[i].alive == false)
                 {
@@ -290,7 +290,7 @@ namespace WindowsGame2
         public void UpdateFlare()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < maxflare; i++)
             {
                 if (particle5[i].alive)
                 {
@@ -335,7 +335,7 @@ namespace WindowsGame2
         public void UpdateSparks()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < maxsparks; i++)
             {
                 if (particle4[i].alive)
                 {
@@ -357,7 +357,7 @@ namespace WindowsGame2
         public void UpdateSparks2()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < maxsparks2; i++)
             {
                 if (particle15[i].alive)
                 {
@@ -379,7 +379,7 @@ namespace WindowsGame2
         public void UpdateSparks3()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < maxsparks3; i++)
             {
                 if (particle16[i].alive)
                 {
@@ -426,7 +426,7 @@ namespace WindowsGame2
         public void UpdateDisrupt()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdisrupt; i++)
             {
                 if (particle6[i].alive)
                 {
@@ -451,7 +451,7 @@ namespace WindowsGame2
         public void UpdateSwirls()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxswirls; i++)
             {
                 if (particle10[i].alive)
                 {
@@ -477,7 +477,7 @@ namespace WindowsGame2
         public void UpdateDestruction()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy; i++)
             {
                 if (particle14[i].alive)
                 {
@@ -517,7 +517,7 @@ namespace WindowsGame2
         public void UpdateDestruction2()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy2; i++)
             {
                 if (particle17[i].alive)
                 {
@@ -539,7 +539,7 @@ namespace WindowsGame2
         public void UpdateFireLight()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < maxfirelight; i++)
             {
                 if (particle19[i].alive)
                 {
@@ -578,7 +578,7 @@ namespace WindowsGame2
         public void UpdateSunBurst()
         {
             //Update all the particles in the system that are alive
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxsunburst; i++)
             {
                 if (particle8[i].alive)
                 {
@@ -752,7 +752,7 @@ namespace WindowsGame2
         public void DrawSwirls()
         {
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.Additive);
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxswirls; i++)
             {
                 if (particle10[i].alive)
                 {
@@ -765,7 +765,7 @@ namespace WindowsGame2
         public void DrawDestruction()
         {
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.Additive);
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy; i++)
             {
                 if (particle14[i].alive)
                 {
@@ -792,7 +792,7 @@ namespace WindowsGame2
         public void DrawDestruction2()
         {
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.Additive);
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy2; i++)
             {
                 if (particle17[i].alive)
                 {
@@ -805,7 +805,7 @@ namespace WindowsGame2
             spriteBatch.End();
 
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.Additive);
-            for (int i = 0; i < 70; i++)
+            for (int i = 0; i < maxdestroy2; i++)
             {
                 if (particle17[i].alive)
                 {
@@ -822,7 +822,7 @@ namespace WindowsGame2
         public void DrawFireLight()
         {
 
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < maxfirelight; i++)
             {
                 if (particle19[i].alive)
                 {
@@ -853,7 +853,7 @@ namespace WindowsGame2
         /// </summary>
         public void DrawPulses()
         {
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxpulses; i++)
             {
                 if (pulses[i].alive)
                 {
@@ -864,7 +864,7 @@ namespace WindowsGame2
 
         public void DrawBullets()
         {
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets; i++)
             {
                 if (bullets[i].alive)
                 {
@@ -886,7 +886,7 @@ namespace WindowsGame2
 
         public void DrawBullets3()
         {
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets3; i++)
             {
                 if (bullets3[i].alive)
                 {

@@ -409,29 +409,27 @@ namespace WindowsGame2
 			this.character = new GameObject(this.Content.Load<Texture2D>("Sprites\\Character2_FG2"));
 			this.character.alive = true;
 			this.character.sprite = this.Content.Load<Texture2D>("Sprites\\Character2_FG2");
-			// Arrays with a fixed size here must match the loop counts below: 60, 60, 60, 30, 2,
-			// 70, 50, 50, 70, 40, 40, 70 and 30. If a size and its loop count differ, the loop
-			// overruns the array or leaves null slots.
+			// particle0 and particle3 have a fixed size of 60, which their loops below must match.
 			this.particle0 = new particleExplosion[60];
-			this.particle1 = new particleExplosion[60];
+			this.particle1 = new particleExplosion[maxplode];
 			this.particle2 = new particleExplosion[maxfire];
 			this.particle3 = new particleExplosion[60];
-			this.particle4 = new particleExplosion[30];
-			this.particle5 = new particleExplosion[2];
-			this.particle6 = new particleExplosion[70];
+			this.particle4 = new particleExplosion[maxsparks];
+			this.particle5 = new particleExplosion[maxflare];
+			this.particle6 = new particleExplosion[maxdisrupt];
 			this.particle7 = new particleExplosion[maxshardfire];
-			this.particle8 = new particleExplosion[50];
+			this.particle8 = new particleExplosion[maxsunburst];
 			this.particle9 = new particleExplosion[maxgunburst];
-			this.particle10 = new particleExplosion[50];
+			this.particle10 = new particleExplosion[maxswirls];
 			this.particle12 = new particleExplosion[maxplode3];
-			this.particle14 = new particleExplosion[70];
-			this.particle15 = new particleExplosion[40];
-			this.particle16 = new particleExplosion[40];
-			this.particle17 = new particleExplosion[70];
+			this.particle14 = new particleExplosion[maxdestroy];
+			this.particle15 = new particleExplosion[maxsparks2];
+			this.particle16 = new particleExplosion[maxsparks3];
+			this.particle17 = new particleExplosion[maxdestroy2];
 			// particle18 is a single particle, not a pool, so it is created directly instead of as
 			// an array.
 			this.particle18 = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle18"));
-			this.particle19 = new particleExplosion[30];
+			this.particle19 = new particleExplosion[maxfirelight];
 			this.particle20 = new particleExplosion[maxhoverlight];
 			this.particle21 = new particleExplosion[maxplode3];
 			this.particle18.alphavalue = 1f;
@@ -469,7 +467,7 @@ namespace WindowsGame2
 				this.particle0[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle0[i].scale = this.rand.NextDouble();
 			}
-			for (int i = 0; i < 60; i++)
+			for (int i = 0; i < maxplode; i++)
 			{
 				this.particle1[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle3b"));
 				this.particle1[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -497,7 +495,7 @@ namespace WindowsGame2
 				this.particle3[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle3[i].scale = this.rand.NextDouble();
 			}
-			for (int i = 0; i < 30; i++)
+			for (int i = 0; i < maxsparks; i++)
 			{
 				this.particle4[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle5"));
 				this.particle4[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -509,14 +507,14 @@ namespace WindowsGame2
 				this.particle4[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
 				this.particle4[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
-			for (int i = 0; i < 2; i++)
+			for (int i = 0; i < maxflare; i++)
 			{
 				this.particle5[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle5"));
 				this.particle5[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle5[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle5[i].scale = 2.0;
 			}
-			for (int i = 0; i < 70; i++)
+			for (int i = 0; i < maxdisrupt; i++)
 			{
 				this.particle6[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle6"));
 				this.particle6[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -535,7 +533,7 @@ namespace WindowsGame2
 				this.particle7[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle7[i].alphavalue = 0.005f;
 			}
-			for (int i = 0; i < 50; i++)
+			for (int i = 0; i < maxsunburst; i++)
 			{
 				this.particle8[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle11"));
 				this.particle8[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -568,7 +566,7 @@ namespace WindowsGame2
 				// its middle.
 				this.particle9[i].center = new Vector2((float)(this.particle9[i].sprite.Width / 2), (float)(this.particle9[i].sprite.Height / 2));
 			}
-			for (int i = 0; i < 50; i++)
+			for (int i = 0; i < maxswirls; i++)
 			{
 				this.particle10[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\swirl"));
 				this.particle10[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -576,13 +574,13 @@ namespace WindowsGame2
 				this.particle10[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle10[i].alphavalue = 0.005f;
 			}
-			for (int i = 0; i < 70; i++)
+			for (int i = 0; i < maxdestroy; i++)
 			{
 				this.particle14[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\overload"));
 				this.particle14[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle14[i].alphavalue = 1f;
 			}
-			for (int i = 0; i < 40; i++)
+			for (int i = 0; i < maxsparks2; i++)
 			{
 				this.particle15[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle15"));
 				this.particle15[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -591,7 +589,7 @@ namespace WindowsGame2
 				this.particle15[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
 				this.particle15[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
-			for (int i = 0; i < 40; i++)
+			for (int i = 0; i < maxsparks3; i++)
 			{
 				this.particle16[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle16"));
 				this.particle16[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
@@ -600,14 +598,14 @@ namespace WindowsGame2
 				this.particle16[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
 				this.particle16[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
 			}
-			for (int i = 0; i < 70; i++)
+			for (int i = 0; i < maxdestroy2; i++)
 			{
 				this.particle17[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\blood_1"));
 				// These particles start at scale 0 and are invisible until something grows them.
 				this.particle17[i].scale = 0.0;
 				this.particle17[i].alphavalue = 1f;
 			}
-			for (int i = 0; i < 30; i++)
+			for (int i = 0; i < maxfirelight; i++)
 			{
 				this.particle19[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\firelight"));
 				this.particle19[i].alphavalue = 1f;
@@ -879,8 +877,8 @@ namespace WindowsGame2
 			this.character.position = new Vector2(-600f, 1930f);
 			this.characterbottom = new Vector2(600f, 430f);
 			this.minpush = 0.3f;
-			this.pulses = new GameObject[50];
-			for (int i = 0; i < 50; i++)
+			this.pulses = new GameObject[maxpulses];
+			for (int i = 0; i < maxpulses; i++)
 			{
 				// Each pulse keeps only the last texture loaded, alaser. The four loads before it
 				// are replaced.
@@ -899,12 +897,11 @@ namespace WindowsGame2
 				this.turrets[i].alive = false;
 				this.turrets[i].turretindex = 1;
 			}
-			this.bullets = new GameObject[48];
-			for (int i = 0; i < 48; i++)
+			this.bullets = new GameObject[maxbullets];
+			for (int i = 0; i < maxbullets; i++)
 			{
 				this.bullets[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\Bullet"));
-				// Moves the drawing origin 16 pixels down from its current value. The bullet pools
-				// have fixed sizes of 48 for bullets and bullets3, and maxbullets2 for bullets2.
+				// Moves the drawing origin 16 pixels down from its current value.
 				this.bullets[i].center.Y = this.bullets[i].center.Y + 16f;
 			}
 			this.bullets2 = new GameObject[maxbullets2];
@@ -913,8 +910,8 @@ namespace WindowsGame2
 				this.bullets2[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\Bullet2"));
 				this.bullets2[i].center.Y = this.bullets2[i].center.Y + 16f;
 			}
-			this.bullets3 = new GameObject[48];
-			for (int i = 0; i < 48; i++)
+			this.bullets3 = new GameObject[maxbullets3];
+			for (int i = 0; i < maxbullets3; i++)
 			{
 				this.bullets3[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\Bullet3"));
 				this.bullets3[i].center.Y = this.bullets3[i].center.Y + 16f;
@@ -931,8 +928,8 @@ namespace WindowsGame2
 				this.plus2[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\plus2"));
 				this.plus2[i].center.Y = this.plus2[i].center.Y + 32f;
 			}
-			this.plus3 = new GameObject[8];
-			for (int i = 0; i < 8; i++)
+			this.plus3 = new GameObject[maxplus3];
+			for (int i = 0; i < maxplus3; i++)
 			{
 				this.plus3[i] = new GameObject(this.Content.Load<Texture2D>("Sprites\\plus3"));
 				this.plus3[i].center.Y = this.plus3[i].center.Y + 32f;

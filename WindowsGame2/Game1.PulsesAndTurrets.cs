@@ -285,8 +285,7 @@ namespace WindowsGame2
         /// </summary>
         public void UpdatePulses()
         {
-            // 50 is the fixed pulse pool size and must match the one used in FirePulse.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxpulses; i++)
             {
                 if (pulses[i].alive)
                 {
@@ -576,7 +575,7 @@ namespace WindowsGame2
 
                         //Bullets
 
-                        for (int j = 0; j < 48; j++)
+                        for (int j = 0; j < maxbullets; j++)
                         {
                             // The enemy bullet hit box is offset by maxturrets and 25 and shrunk
                             // by 14 on each side.
@@ -660,7 +659,7 @@ namespace WindowsGame2
 
                         // Same handling again for bullets3. Here the sparks are created after the
                         // bounce branch.
-                        for (int j = 0; j < 48; j++)
+                        for (int j = 0; j < maxbullets3; j++)
                         {
                             collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets3[j].position.X - maxturrets, (int)bullets3[j].position.Y - 25,
                         bullets3[j].sprite.Width - 14, bullets3[j].sprite.Height - 14);
@@ -1049,7 +1048,7 @@ namespace WindowsGame2
         /// </summary>
         public void FirePulse()
         {
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxpulses; i++)
             {
                 if (pulses[i].alive == false)
                 {

@@ -43,7 +43,7 @@ namespace WindowsGame2
 
             // This pool and bullets3 are cleared with a fixed count of 48 rather than a max field,
             // so it must not exceed either array's length.
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets; i++)
             {
                 bullets[i].alive = false;
             }
@@ -53,7 +53,7 @@ namespace WindowsGame2
                 bullets2[i].alive = false;
             }
 
-            for (int i = 0; i < 48; i++)
+            for (int i = 0; i < maxbullets3; i++)
             {
                 bullets3[i].alive = false;
             }
@@ -88,7 +88,7 @@ namespace WindowsGame2
             powerup1.alive = false;
             powerup2.alive = false;
             // Pulses use a fixed count of 50 in the same way.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < maxpulses; i++)
             {
                 pulses[i].alive = false;
             }

@@ -1351,7 +1351,7 @@ namespace WindowsGame2
                         leftThumb *= 20;
 
 
-                        for (i = 0; i < 50; i++)
+                        for (i = 0; i < maxpulses; i++)
                         {
 
                             // Blue fire is allowed only when the right trigger is not held, or
@@ -1432,7 +1432,7 @@ namespace WindowsGame2
                             // 0..4: rotateDir3, straight, rotateDir2, rotateDir4, rotateDir5.
                             // After each of the first four, i is set to 0 and the loop's i++
                             // resumes the scan at slot 1 for the next free pulse.
-                            for (i = 0; i < 50; i++)
+                            for (i = 0; i < maxpulses; i++)
                             {
                                 if (!pulses[i].alive && turrets[1].canfire2 < 1 && character.alive )
                                 {
@@ -1586,7 +1586,7 @@ namespace WindowsGame2
 
                         if(whitestar)
                         {
-                            for (i = 0; i < 50; i++)
+                            for (i = 0; i < maxpulses; i++)
                             {
                                 if (!pulses[i].alive && turrets[1].canfire3 < 1 && character.alive)
                                 {

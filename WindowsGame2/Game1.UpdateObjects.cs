@@ -322,8 +322,7 @@ namespace WindowsGame2
         /// <param name="charrect">Charrect</param>
         public void UpdateBullets3(Rectangle charrect)
         {
-            // This loop reads bullets3 up to maxbullets, so bullets3 must be at least that long.
-            for (int i = 0; i < maxbullets; i++)
+            for (int i = 0; i < maxbullets3; i++)
             {
                 if (bullets3[i].alive)
                 {
@@ -418,8 +417,7 @@ namespace WindowsGame2
         /// </summary>
         public void UpdatePlus3()
         {
-            // The bound is a fixed 8, not maxplus, so plus3 needs at least 8 entries.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < maxplus3; i++)
             {
                 if (plus3[i].alive)
                 {
