@@ -314,9 +314,9 @@ namespace WindowsGame2
         {
             // timer is a value parameter, so this decrement is not visible to the caller.
             timer = timer - 1;
-            // The 400 by 400 rectangle is offset from the point by maxshardfire and maxhoverlight,
+            // The 400 by 400 rectangle is offset from the point by 100 and 200,
             // and it is stored in a field rather than used in this method.
-            splash = new Rectangle((int)xpos - maxshardfire, (int)ypos - maxhoverlight, 400, 400);
+            splash = new Rectangle((int)xpos - 100, (int)ypos - 200, 400, 400);
 
 
             for (int i = 0; i < maxspikes; i++)
@@ -914,12 +914,12 @@ namespace WindowsGame2
         /// <summary>
         /// Launches one bullets2 shot from the first free slot with each speed component between 5
         /// and 7, because Next's upper bound is exclusive. A component is negated only when its
-        /// roll exceeds 5. If maxturrets is 6 or less, neither is ever negated.
+        /// roll exceeds 5.
         /// </summary>
         public void CreateBullets2(float posX, float posY)
         {
-            int temp_numberX = rand.Next(0, maxturrets);
-            int temp_numberY = rand.Next(0, maxturrets);
+            int temp_numberX = rand.Next(0, 10);
+            int temp_numberY = rand.Next(0, 10);
 
             for (int i = 0; i < maxbullets2; i++)
             {
@@ -1008,14 +1008,13 @@ namespace WindowsGame2
 
         }
         /// <summary>
-        /// rand.Next(maxturrets, 16) throws ArgumentOutOfRangeException if maxturrets exceeds 16.
-        /// The vertical speed is then always negated, so these shots always start with an upward
+        /// The vertical speed is always negated, so these shots always start with an upward
         /// (negative Y) speed. Only the horizontal direction is random.
         /// </summary>
         public void CreateBullets3(float posX, float posY)
         {
-            int temp_numberX = rand.Next(0, maxturrets);
-            int temp_numberY = rand.Next(0, maxturrets);
+            int temp_numberX = rand.Next(0, 10);
+            int temp_numberY = rand.Next(0, 10);
 
             for (int i = 0; i < maxbullets3; i++)
             {
@@ -1028,7 +1027,7 @@ namespace WindowsGame2
                     bullets3[i].position.Y = posY + 12;
 
                     bullets3[i].velocity.X = rand.Next(5, 8);
-                    bullets3[i].velocity.Y = rand.Next(maxturrets, 16);
+                    bullets3[i].velocity.Y = rand.Next(10, 16);
 
                     if (temp_numberX > 5)
                     {
@@ -1070,9 +1069,6 @@ namespace WindowsGame2
                 }
             }
         }
-        /// <summary>
-        /// Shares the maxplus bound with CreatePlus, so plus2 must be at least that long.
-        /// </summary>
         public void CreatePlus2(float posX, float posY)
         {
 
@@ -1314,8 +1310,7 @@ namespace WindowsGame2
             }
         }
         /// <summary>
-        /// Hover lights start at half opacity, and the loop bound maxhoverlight must match the
-        /// length of particle20.
+        /// Hover lights start at half opacity.
         /// </summary>
         public void CreateHoverLight(float X_Index, float Y_Index)
         {

@@ -64,9 +64,9 @@ namespace WindowsGame2
                 }
                 else
                 {
-                    // Boss health is scaled against maxshardfire. A negative result is clamped to
+                    // Boss health is scaled to 100. A negative result is clamped to
                     // 0 on the next line.
-                    bossHealth = (maxshardfire * bossCurrent) / bossHP;
+                    bossHealth = (100 * bossCurrent) / bossHP;
                     if (bossHealth <= 0) { bossHealth = 0; }
 
                     Vector2 scoreSize = font7.MeasureString(bossHealth.ToString());
@@ -189,9 +189,9 @@ namespace WindowsGame2
                 pauseimage.sprite = Content.Load<Texture2D>(@"Sprites\pausegrad2");
                 spriteBatch.Draw(pauseimage.sprite, viewportRect, Color.White);
             }
-            // The failed screen also waits for leveltime to exceed maxturrets, and it does not
+            // The failed screen also waits for leveltime to exceed 10, and it does not
             // appear while the level-complete flag is set.
-            if (gamepause == true && gameover == true && showlevelup != true && leveltime > maxturrets)
+            if (gamepause == true && gameover == true && showlevelup != true && leveltime > 10)
             {
                 pauseimage.sprite = Content.Load<Texture2D>(@"Sprites\pausegrad");
                 spriteBatch.Draw(pauseimage.sprite, viewportRect, Color.White);

@@ -33,22 +33,18 @@ namespace WindowsGame2
         {
             if (character.alive)
             {
-                // maxplode3 is used as an X offset here, so changing that count also moves this
-                // box.
-                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(character.position.X) - maxplode3, (int)(character.position.Y) - 15, 75, 55), Color.Red);
-                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(ship.position.X) - 27, (int)(ship.position.Y) - 18, ship.sprite.Width - maxplus, ship.sprite.Height - 30), Color.Red);
+                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(character.position.X) - 20, (int)(character.position.Y) - 15, 75, 55), Color.Red);
+                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(ship.position.X) - 27, (int)(ship.position.Y) - 18, ship.sprite.Width - 45, ship.sprite.Height - 30), Color.Red);
 
                 spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(powerup2.position.X) - 24, (int)(powerup2.position.Y) - 24, (powerup2.sprite.Width) - 16, (powerup2.sprite.Height) - 16), Color.Red);
 
                 // Height is the sprite height minus 390, so a boss sprite shorter than 390 pixels
                 // gives a negative height.
-                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(boss1.position.X) - 140, (int)(boss1.position.Y) + maxplode3, (boss1.sprite.Width) - 240, (boss1.sprite.Height) - 390), Color.Red);
+                spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(boss1.position.X) - 140, (int)(boss1.position.Y) + 20, (boss1.sprite.Width) - 240, (boss1.sprite.Height) - 390), Color.Red);
 
                 for (int i = 0; i < maxpulses; i++)
                 {
-                    // maxturrets is used here, and in the bullet loops below, as a pixel offset,
-                    // so changing the turret count also shifts these boxes.
-                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(pulses[i].position.X) - 8, (int)(pulses[i].position.Y) - maxturrets, (pulses[i].sprite.Width) / 2, (pulses[i].sprite.Height) / 2), Color.Red);
+                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(pulses[i].position.X) - 8, (int)(pulses[i].position.Y) - 10, (pulses[i].sprite.Width) / 2, (pulses[i].sprite.Height) / 2), Color.Red);
                 }
 
                 for (int i = 0; i < maxplanets; i++)
@@ -70,15 +66,15 @@ namespace WindowsGame2
 
                 for (int i = 0; i < maxbullets; i++)
                 {
-                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets[i].position.X) - maxturrets, (int)(bullets[i].position.Y) - 25, (bullets[i].sprite.Width) - 14, (bullets[i].sprite.Height) - 14), Color.Red);
+                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets[i].position.X) - 10, (int)(bullets[i].position.Y) - 25, (bullets[i].sprite.Width) - 14, (bullets[i].sprite.Height) - 14), Color.Red);
                 }
                 for (int i = 0; i < maxbullets2; i++)
                 {
-                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets2[i].position.X) - maxturrets, (int)(bullets2[i].position.Y) - 25, (bullets2[i].sprite.Width) - 14, (bullets2[i].sprite.Height) - 14), Color.Red);
+                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets2[i].position.X) - 10, (int)(bullets2[i].position.Y) - 25, (bullets2[i].sprite.Width) - 14, (bullets2[i].sprite.Height) - 14), Color.Red);
                 }
                 for (int i = 0; i < maxbullets3; i++)
                 {
-                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets3[i].position.X) - maxturrets, (int)(bullets3[i].position.Y) - 25, (bullets3[i].sprite.Width) - 14, (bullets3[i].sprite.Height) - 14), Color.Red);
+                    spriteBatch.Draw(mPixelTexture.sprite, new Rectangle((int)(bullets3[i].position.X) - 10, (int)(bullets3[i].position.Y) - 25, (bullets3[i].sprite.Width) - 14, (bullets3[i].sprite.Height) - 14), Color.Red);
                 }
 
                 for (int i = 0; i < maxspikes; i++)
@@ -394,9 +390,8 @@ namespace WindowsGame2
         public void DrawNewConfig()
         {
             // The new-configuration notice appears only when the current level and completed-level
-            // count match a milestone. The first and third checks compare levelvalue with
-            // maxturrets and maxplode3, so changing those counts moves them.
-            if (levelvalue == maxturrets && levelscomplete == 10f)
+            // count match a milestone.
+            if (levelvalue == 10 && levelscomplete == 10f)
             {
                 spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
                 spriteBatch.Draw(newconfig, new Vector2(0f, 500f), Color.White);
@@ -408,7 +403,7 @@ namespace WindowsGame2
                 spriteBatch.Draw(newconfig, new Vector2(0f, 500f), Color.White);
                 spriteBatch.End();
             }
-            if (levelvalue == maxplode3 && levelscomplete == 20f)
+            if (levelvalue == 20 && levelscomplete == 20f)
             {
                 spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
                 spriteBatch.Draw(newconfig, new Vector2(0f, 500f), Color.White);
@@ -462,13 +457,11 @@ namespace WindowsGame2
             }
             if (cmenupos == 2)
             {
-                // The cost passed for this option and the next comes from maxshardfire and
-                // maxgunburst rather than a literal.
-                DrawUpgradeText1("Your ship will cool down more quickly ( 100$ )", (int)upgradeValue3, "The number of falling stars in each level will be", "increased.", maxshardfire);
+                DrawUpgradeText1("Your ship will cool down more quickly ( 100$ )", (int)upgradeValue3, "The number of falling stars in each level will be", "increased.", 100);
             }
             if (cmenupos == 3)
             {
-                DrawUpgradeText1("Exploding barrels will parachute down more often ( 150$ )", (int)upgradeValue4, "The amount of bonus cash you earn for completing a level", "will be increased.", maxgunburst);
+                DrawUpgradeText1("Exploding barrels will parachute down more often ( 150$ )", (int)upgradeValue4, "The amount of bonus cash you earn for completing a level", "will be increased.", 250);
             }
             if (cmenupos == 4)
             {

@@ -171,10 +171,7 @@ namespace WindowsGame2
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
             if (holdoff > 0)
             {
-                // Stage one is reached when givetutorial2 equals maxturrets, so that count has to
-                // stay distinct from the fixed stage values 11, 12 and 13, or two hints would draw
-                // on the same frame.
-                if (levelvalue == 1 && givetutorial2 == maxturrets)
+                if (levelvalue == 1 && givetutorial2 == 10)
                 {
 
                     // Every channel uses instructAlpha, so the hint fades as premultiplied color;

@@ -42,8 +42,8 @@ namespace WindowsGame2
             if (levelvalue == 1) { 
                 // The cast applies to upgradeValue1 alone and drops its fraction before the
                 // multiply, so an upgradeValue1 of 2.9 adds 6, not 8.7. Every level uses this
-                // formula, so changing maxplode3 changes the starting ammo on all levels.
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                // formula.
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 // Same truncation here: an upgradeValue2 of 1.5 gives 3 + 1 = 4.
                 type2ammo = 3 + (int)upgradeValue2;
                //settings
@@ -142,7 +142,7 @@ namespace WindowsGame2
                leveltime = 0;
 
                // All boss flags start cleared here. A level turns on at most one of them, and
-               // those levels set bossHP from a number or maxgunburst instead of -1.
+               // those levels set bossHP from a number instead of -1.
                boss1active = false;
                boss2active = false;
                boss3active = false;
@@ -181,7 +181,7 @@ namespace WindowsGame2
             // it does not matter that this one comes before level 2.
             if (levelvalue == 3)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -285,7 +285,7 @@ namespace WindowsGame2
             // the Tut4 image. starorbit is not assigned here.
             if (levelvalue == 2)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -380,18 +380,17 @@ namespace WindowsGame2
                     showload = 5;//what fade level to go to
                 }
             }
-            // Level 4: the first boss level. boss1 gets its health from maxgunburst. Only the
+            // Level 4: the first boss level. boss1 gets 250 health. Only the
             // spikes5 group is on, with maxspikes 3. It needs 2000 points and uses stars4 art. It
             // loads no tutorial image, does not assign starorbit, and leaves didwhatitoldyou,
             // gavetutorial1 and tutorialtime untouched.
             if (levelvalue == 4)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
-                bossHP = maxgunburst;
-                // Boss health here follows maxgunburst, so changing that field changes this boss
-                // as well. bossCurrent copies it so the boss starts at full health.
+                bossHP = 250;
+                // bossCurrent copies it so the boss starts at full health.
                 bossCurrent = bossHP;
 
                 stat1 = 0;
@@ -484,7 +483,7 @@ namespace WindowsGame2
             // collectables, 1000 points and stars5 art.
             if (levelvalue == 5)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -579,7 +578,7 @@ namespace WindowsGame2
             // with maxspikes 3, 1000 points and stars3 art.
             if (levelvalue == 6)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -678,7 +677,7 @@ namespace WindowsGame2
             // Level 7: 15 collectables, spikes6 in formation 2, 1000 points and stars2 art.
             if (levelvalue == 7)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -773,7 +772,7 @@ namespace WindowsGame2
             // points and stars art.
             if (levelvalue == 8)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -870,7 +869,7 @@ namespace WindowsGame2
             // spikescanfire on, 1000 points and stars4 art.
             if (levelvalue == 9)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = 300;
@@ -963,15 +962,11 @@ namespace WindowsGame2
             }
           
 
-            // This block keys on maxturrets rather than a literal, so its level number follows
-            // that field. maxturrets also sets the collectable count here and on levels 15, 16 and
-            // 23, and the spikes6 formation on level 15. If maxturrets equals another literal
-            // tested in this method, both blocks run and the later one overrides. The level has
-            // ship2active on, spikes6 in formation 1, maxspikes 4, 2000 points, sheilds2 1 and
-            // stars5 art.
-            if (levelvalue == maxturrets)
+            // Level 10: 10 collectables, ship2active on, spikes6 in formation 1, maxspikes 4, 2000
+            // points, sheilds2 1 and stars5 art.
+            if (levelvalue == 10)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1004,7 +999,7 @@ namespace WindowsGame2
                 startscore = 0;
                 maxplanets = 4;
 
-                maxcollect = maxturrets; //turret mode on spikes6
+                maxcollect = 10; //turret mode on spikes6
 
                 ship2active = true;
 
@@ -1067,7 +1062,7 @@ namespace WindowsGame2
             // collectables, 1250 points and stars art.
             if (levelvalue == 11)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1163,7 +1158,7 @@ namespace WindowsGame2
             // and stars3 art.
             if (levelvalue == 12)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1196,9 +1191,7 @@ namespace WindowsGame2
                 startscore = 0;
                 maxplanets = 4;
 
-                // maxcollect follows maxplode3, the same field that sets base ammo and keys the
-                // maxplode3 level block.
-                maxcollect = maxplode3;
+                maxcollect = 20;
 
                 ship2active = true;
 
@@ -1260,7 +1253,7 @@ namespace WindowsGame2
             // stars4 art.
             if (levelvalue == 13)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = 300;
@@ -1353,7 +1346,7 @@ namespace WindowsGame2
             // points and stars5 art.
             if (levelvalue == 14)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3;  //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1445,10 +1438,10 @@ namespace WindowsGame2
                 }
             }
             // Level 15: spikes2 and spikes6 together, treasuresactive on, 1500 points and stars
-            // art. Both the collectable count and the spikes6 formation follow maxturrets.
+            // art. Both the collectable count and the spikes6 formation are 10.
             if (levelvalue == 15)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1481,7 +1474,7 @@ namespace WindowsGame2
                 startscore = 0;
                 maxplanets = 4;
 
-                maxcollect = maxturrets;
+                maxcollect = 10;
 
                 ship2active = false;
 
@@ -1494,9 +1487,7 @@ namespace WindowsGame2
 
 
 
-                // The formation follows maxturrets here, so changing that field changes this
-                // formation as well.
-                spikes6formation = maxturrets;
+                spikes6formation = 10;
 
                 maxspikes = 5;
                 spikescanfire = false; //zombietyes 4 and 5now need this for focusmode
@@ -1541,11 +1532,11 @@ namespace WindowsGame2
                     showload = 5;//what fade level to go to
                 }
             }
-            // Level 16: collectables follow maxturrets, spikes6 in formation 5, shipactive on,
+            // Level 16: 10 collectables, spikes6 in formation 5, shipactive on,
             // sheilds2 1, 1750 points and stars2 art.
             if (levelvalue == 16)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1578,7 +1569,7 @@ namespace WindowsGame2
                 startscore = 0;
                 maxplanets = 4;
 
-                maxcollect = maxturrets;
+                maxcollect = 10;
 
                 // starorbit is cleared here so an orbit left on by a previous level load does not
                 // carry into this level.
@@ -1644,7 +1635,7 @@ namespace WindowsGame2
             // same as level 3), treasuresactive on, sheilds2 1, 2000 points and stars3 art.
             if (levelvalue == 17)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1741,11 +1732,10 @@ namespace WindowsGame2
             // art.
             if (levelvalue == 18)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = 350;
-                // Unlike level 4, the boss health here does not depend on maxgunburst.
                 bossCurrent = bossHP;
 
                 stat1 = 0;
@@ -1837,7 +1827,7 @@ namespace WindowsGame2
             // starorbit on, 50 collectables, 3000 points and stars5 art.
             if (levelvalue == 19)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -1927,12 +1917,11 @@ namespace WindowsGame2
                     showload = 5;//what fade level to go to
                 }
             }
-            // This block keys on maxplode3, the same field used for base ammo and the level 12
-            // collectables, so changing it moves all three. The level has spikes6 in formation 7,
-            // 40 collectables, treasuresactive on, 3000 points and stars art.
-            if (levelvalue == maxplode3)
+            // Level 20: spikes6 in formation 7, 40 collectables, treasuresactive on, 3000 points
+            // and stars art.
+            if (levelvalue == 20)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -2034,7 +2023,7 @@ namespace WindowsGame2
             {
                 // Level 21: spikes6 in formation 8, 30 collectables, treasuresactive on, sheilds2
                 // 4, 3500 points and stars2 art.
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -2130,7 +2119,7 @@ namespace WindowsGame2
             // collectables, starorbit cleared, sheilds2 1, 3500 points and stars3 art.
             if (levelvalue == 22)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -2222,10 +2211,10 @@ namespace WindowsGame2
                 }
             }                                    
             // Level 23: spikes2 and spikes6 together with formation 5, shipactive on, starorbit
-            // cleared, collectables following maxturrets, sheilds2 6, 3500 points and stars5 art.
+            // cleared, 10 collectables, sheilds2 6, 3500 points and stars5 art.
             if (levelvalue == 23)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -2258,7 +2247,7 @@ namespace WindowsGame2
                 startscore = 0;
                 maxplanets = 4;
 
-                maxcollect = maxturrets;
+                maxcollect = 10;
 
                 starorbit = false;
                 ship2active = false;
@@ -2322,7 +2311,7 @@ namespace WindowsGame2
             // sheilds2 7, 2500 points and stars art. starorbit is not assigned here.
             if (levelvalue == 24)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = -1;
@@ -2418,7 +2407,7 @@ namespace WindowsGame2
             // together, treasuresactive on, sheilds2 1, 3500 points and stars4 art.
             if (levelvalue == 25)
             {
-                type1ammo = maxplode3 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
+                type1ammo = 20 + (int)upgradeValue1 * 3; //need 2 sets for this because it goes back to 12 whenoverheated
                 type2ammo = 3 + (int)upgradeValue2;
                 //settings
                 bossHP = 500;

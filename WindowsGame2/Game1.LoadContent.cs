@@ -30,10 +30,7 @@ namespace WindowsGame2
 			maxspikes2 = 16;
 			maxspikes3 = 40;
 			maxspikes4 = 16;
-			// The spikes5 pool and its shields are sized from maxbullets2, which must already be
-			// set when this runs. If maxbullets2 is zero, both arrays come out empty and their
-			// loops do nothing.
-			maxspikes5 = maxbullets2;
+			maxspikes5 = 72;
 			maxtreasures = 3;
 			blob1a = this.Content.Load<Texture2D>("Sprites\\Spike3a");
 			blob5a = this.Content.Load<Texture2D>("Sprites\\Blob5a");
@@ -316,8 +313,7 @@ namespace WindowsGame2
 				this.collect[i].alive = false;
 			}
 			// maxcollect2 is not set in this method, so it must hold its intended value before
-			// LoadContent runs. The same is true of maxshards, maxfire, maxshardfire, maxgunburst,
-			// maxplode3, maxhoverlight, maxturrets and maxplus.
+			// LoadContent runs. The same is true of maxshards.
 			this.collect2 = new planetObject[this.maxcollect2];
 			for (int i = 0; i < this.maxcollect2; i++)
 			{
@@ -386,9 +382,8 @@ namespace WindowsGame2
 			{
 				this.planet1[i] = new planetObject(this.Content.Load<Texture2D>("Sprites\\asteroid2"));
 				// The planets start far off to the right, with X from 14000 to 14999, and above
-				// the top edge at a negative Y. Random.Next(maxhoverlight, 500) throws if
-				// maxhoverlight is greater than 500, and its upper bound is exclusive.
-				this.planet1[i].position = new Vector2((float)this.rand.Next(14000, 15000), (float)(this.rand.Next(maxhoverlight, 500) * -1));
+				// the top edge at a Y from -200 to -499.
+				this.planet1[i].position = new Vector2((float)this.rand.Next(14000, 15000), (float)(this.rand.Next(200, 500) * -1));
 				// Next(35, 150) / 15000 gives a velocity from about 0.00233 to 0.00993. The orbit
 				// value that follows is an integer from 1 to 7.
 				this.planet1[i].velocity = (float)this.rand.Next(35, 150) / 15000f;
@@ -402,7 +397,7 @@ namespace WindowsGame2
 				this.shard1[i] = new planetObject(this.Content.Load<Texture2D>("Sprites\\bullet"));
 				// The shards are spawned further out than the planets, with X from 20000 to 24999,
 				// and use the same velocity range.
-				this.shard1[i].position = new Vector2((float)this.rand.Next(20000, 25000), (float)(this.rand.Next(maxhoverlight, 500) * -1));
+				this.shard1[i].position = new Vector2((float)this.rand.Next(20000, 25000), (float)(this.rand.Next(200, 500) * -1));
 				this.shard1[i].velocity = (float)this.rand.Next(35, 150) / 15000f;
 				this.shard1[i].alive = false;
 			}
@@ -501,11 +496,10 @@ namespace WindowsGame2
 				this.particle4[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle4[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle4[i].scale = this.rand.NextDouble();
-				// Integer division happens before the cast, so each component is a whole number.
-				// For example, if maxshardfire is 200, a draw in -100..199 divided by 50 gives a
-				// value from -2 to 3. Next throws if maxshardfire is less than -100.
-				this.particle4[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
-				this.particle4[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				// Integer division happens before the cast, so each component is a whole number
+				// from -2 to 1.
+				this.particle4[i].vectorX = (float)(this.rand.Next(-100, 100) / 50);
+				this.particle4[i].vectorY = (float)(this.rand.Next(-100, 100) / 50);
 			}
 			for (int i = 0; i < maxflare; i++)
 			{
@@ -586,8 +580,8 @@ namespace WindowsGame2
 				this.particle15[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle15[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle15[i].scale = this.rand.NextDouble();
-				this.particle15[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
-				this.particle15[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				this.particle15[i].vectorX = (float)(this.rand.Next(-100, 100) / 50);
+				this.particle15[i].vectorY = (float)(this.rand.Next(-100, 100) / 50);
 			}
 			for (int i = 0; i < maxsparks3; i++)
 			{
@@ -595,8 +589,8 @@ namespace WindowsGame2
 				this.particle16[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
 				this.particle16[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle16[i].scale = this.rand.NextDouble();
-				this.particle16[i].vectorX = (float)(this.rand.Next(-100, maxshardfire) / 50);
-				this.particle16[i].vectorY = (float)(this.rand.Next(-100, maxshardfire) / 50);
+				this.particle16[i].vectorX = (float)(this.rand.Next(-100, 100) / 50);
+				this.particle16[i].vectorY = (float)(this.rand.Next(-100, 100) / 50);
 			}
 			for (int i = 0; i < maxdestroy2; i++)
 			{

@@ -43,7 +43,7 @@ namespace WindowsGame2
                         treasures2[i].canlaser = true;
                         // The cooldown ticks down by one per call in the loop below. The laser
                         // cannot be re-armed until it reaches zero again.
-                        treasures2[i].cooldown = maxshardfire;
+                        treasures2[i].cooldown = 100;
                     }
 
                     // Second step, which fires the laser. It only passes on a later spawn tick,
@@ -151,9 +151,9 @@ namespace WindowsGame2
                         if (!treasures[i].alive)
                         {
                             treasures[i].alive = true;
-                            // The cooldown starts at maxbullets2 and is counted down in the loop
+                            // The cooldown starts at 72 and is counted down in the loop
                             // below.
-                            treasures[i].cooldown = maxbullets2;
+                            treasures[i].cooldown = 72;
 
                             treasures[i].position = new Vector2(1400, 490);
 
@@ -165,15 +165,15 @@ namespace WindowsGame2
             }
 
 
-            // The cooldown wraps back to maxbullets2 after reaching zero, so each slot cycles with
-            // a period of maxbullets2 + 1 frames.
+            // The cooldown wraps back to 72 after reaching zero, so each slot cycles with
+            // a period of 73 frames.
             for (int i = 0; i < maxtreasures; i++)
             {
                 if (treasures[i].cooldown > 0)
                     treasures[i].cooldown--;
                 else
                 {
-                    treasures[i].cooldown = maxbullets2;
+                    treasures[i].cooldown = 72;
                 }
             }
 
@@ -235,10 +235,10 @@ namespace WindowsGame2
                             // shards reappear.
                             shard1[i].position = new Vector2(rand.Next(0, 1250), rand.Next(800, 2000));
 
-                            // The tier rises with the shared count: 1 below maxturrets, otherwise
+                            // The tier rises with the shared count: 1 below 10, otherwise
                             // 2. The check below then raises it to 3 once the count passes
-                            // maxplode3, overriding the first two.
-                            if (sunburstrepeat < maxturrets)
+                            // 20, overriding the first two.
+                            if (sunburstrepeat < 10)
                             {
                                 shard1[i].repeat = 1;
                             }
@@ -248,7 +248,7 @@ namespace WindowsGame2
                                 shard1[i].repeat = 2;
                             }
 
-                            if (sunburstrepeat > maxplode3)
+                            if (sunburstrepeat > 20)
                             {
                                 shard1[i].repeat = 3;
                             }
@@ -348,14 +348,13 @@ namespace WindowsGame2
 
 
 
-                        // The boss hit box is trimmed from the sprite by maxhoverlight,
-                        // maxshardfire and fixed amounts. The boss3active version below replaces
+                        // The boss hit box is trimmed from the sprite by fixed amounts. The boss3active version below replaces
                         // it with a different box.
-                        Microsoft.Xna.Framework.Rectangle planetrect2 = new Microsoft.Xna.Framework.Rectangle((int)boss1.position.X - maxhoverlight, (int)boss1.position.Y - 70,
-                    boss1.sprite.Width - maxshardfire, boss1.sprite.Height - 350);
+                        Microsoft.Xna.Framework.Rectangle planetrect2 = new Microsoft.Xna.Framework.Rectangle((int)boss1.position.X - 200, (int)boss1.position.Y - 70,
+                    boss1.sprite.Width - 100, boss1.sprite.Height - 350);
 
                         if (boss3active == true)
-                        planetrect2 = new Microsoft.Xna.Framework.Rectangle((int)boss1.position.X - 140, (int)boss1.position.Y + maxplode3,
+                        planetrect2 = new Microsoft.Xna.Framework.Rectangle((int)boss1.position.X - 140, (int)boss1.position.Y + 20,
                     boss1.sprite.Width - 240, boss1.sprite.Height - 390);
 
                         Microsoft.Xna.Framework.Rectangle collectrect;
@@ -577,9 +576,9 @@ namespace WindowsGame2
 
                         for (int j = 0; j < maxbullets; j++)
                         {
-                            // The enemy bullet hit box is offset by maxturrets and 25 and shrunk
+                            // The enemy bullet hit box is offset by 10 and 25 and shrunk
                             // by 14 on each side.
-                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets[j].position.X - maxturrets, (int)bullets[j].position.Y - 25,
+                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets[j].position.X - 10, (int)bullets[j].position.Y - 25,
                         bullets[j].sprite.Width - 14, bullets[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(collectrect) && bullets[j].alive == true)
@@ -620,7 +619,7 @@ namespace WindowsGame2
 
                         for (int j = 0; j < maxbullets2; j++)
                         {
-                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets2[j].position.X - maxturrets, (int)bullets2[j].position.Y - 25,
+                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets2[j].position.X - 10, (int)bullets2[j].position.Y - 25,
                         bullets2[j].sprite.Width - 14, bullets2[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(collectrect) && bullets2[j].alive == true)
@@ -661,7 +660,7 @@ namespace WindowsGame2
                         // bounce branch.
                         for (int j = 0; j < maxbullets3; j++)
                         {
-                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets3[j].position.X - maxturrets, (int)bullets3[j].position.Y - 25,
+                            collectrect = new Microsoft.Xna.Framework.Rectangle((int)bullets3[j].position.X - 10, (int)bullets3[j].position.Y - 25,
                         bullets3[j].sprite.Width - 14, bullets3[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(collectrect) && bullets3[j].alive == true)
@@ -754,7 +753,7 @@ namespace WindowsGame2
 
                         //Ship
                         Microsoft.Xna.Framework.Rectangle shiprect = new Microsoft.Xna.Framework.Rectangle((int)ship.position.X - 27, (int)ship.position.Y - 18,
-                    ship.sprite.Width - maxplus, ship.sprite.Height - 30);
+                    ship.sprite.Width - 45, ship.sprite.Height - 30);
 
                         // Ships take damage only from large pulses. Any other pulse shows the
                         // shield flash and, if it bounces, destroys the ship.
@@ -834,7 +833,7 @@ namespace WindowsGame2
                         {
                             //Spike1
                             Microsoft.Xna.Framework.Rectangle spike1rect = new Microsoft.Xna.Framework.Rectangle((int)spikes[j].position.X - 18, (int)spikes[j].position.Y - 18,
-                        spikes[j].sprite.Width - maxturrets, spikes[j].sprite.Height - 14);
+                        spikes[j].sprite.Width - 10, spikes[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(spike1rect) && spikes[j].alive == true)
                             {
@@ -873,7 +872,7 @@ namespace WindowsGame2
                         {
                             //Spike2
                             Microsoft.Xna.Framework.Rectangle spike2rect = new Microsoft.Xna.Framework.Rectangle((int)spikes2[j].position.X - 18, (int)spikes2[j].position.Y - 18,
-                        spikes2[j].sprite.Width - maxturrets, spikes2[j].sprite.Height - 14);
+                        spikes2[j].sprite.Width - 10, spikes2[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(spike2rect) && spikes2[j].alive == true)
                             {
@@ -913,7 +912,7 @@ namespace WindowsGame2
                         {
                             //Spike3
                             Microsoft.Xna.Framework.Rectangle spike3rect = new Microsoft.Xna.Framework.Rectangle((int)spikes3[j].position.X - 18, (int)spikes3[j].position.Y - 18,
-                        spikes3[j].sprite.Width - maxturrets, spikes3[j].sprite.Height - 14);
+                        spikes3[j].sprite.Width - 10, spikes3[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(spike3rect) && spikes3[j].alive == true)
                             {
@@ -960,7 +959,7 @@ namespace WindowsGame2
                         {
                             //Spike4
                             Microsoft.Xna.Framework.Rectangle spike4rect = new Microsoft.Xna.Framework.Rectangle((int)spikes4[j].position.X - 18, (int)spikes4[j].position.Y - 18,
-                        spikes4[j].sprite.Width - maxturrets, spikes4[j].sprite.Height - 14);
+                        spikes4[j].sprite.Width - 10, spikes4[j].sprite.Height - 14);
 
                             if (projectilerect.Intersects(spike4rect) && spikes4[j].alive == true)
                             {
@@ -1000,7 +999,7 @@ namespace WindowsGame2
                         {
                             //Spike5
                             Microsoft.Xna.Framework.Rectangle spike5rect = new Microsoft.Xna.Framework.Rectangle((int)spikes5[j].position.X - 18, (int)spikes5[j].position.Y - 18,
-                        spikes5[j].sprite.Width - maxturrets, spikes5[j].sprite.Height - 14);
+                        spikes5[j].sprite.Width - 10, spikes5[j].sprite.Height - 14);
 
                             // Spike5 has no shield and dies to any pulse. It sets killedenemy2
                             // rather than killedenemy.
@@ -1079,7 +1078,7 @@ namespace WindowsGame2
         }
 
         /// <summary>
-        /// The turret creators each take the first free slot and do nothing if all maxturrets slots
+        /// The turret creators each take the first free slot and do nothing if all turret slots
         /// are in use. turretindex records the kind of turret.
         /// </summary>
         public void CreateTurretA()

@@ -421,8 +421,8 @@ namespace WindowsGame2
         {
             FXnav2.Play();
             // upgradeValue1 is truncated to an int before it is tripled. For example, with an
-            // upgrade level of 2, the player gets maxplode3 + 6 shots, and 2.9 also counts as 2.
-            type1ammo = maxplode3 + ((int)upgradeValue1 * 3);
+            // upgrade level of 2, the player gets 20 + 6 shots, and 2.9 also counts as 2.
+            type1ammo = 20 + ((int)upgradeValue1 * 3);
             // The base is 3. With upgradeValue2 at 1.5, this gives 4.
             type2ammo = 3 + (int)(upgradeValue2);
 

@@ -29,7 +29,7 @@ namespace WindowsGame2
             
         int teller;  // used for firing bullets
 
-        int canfire = rand.Next(0, maxturrets);     // spike2, who will fire a bullet
+        int canfire = rand.Next(0, 10);     // spike2, who will fire a bullet
 
             // spawn a spike2
 
@@ -124,7 +124,7 @@ namespace WindowsGame2
             
             int teller;  // used for firing bullets
             
-            int canfire = rand.Next(0, maxturrets);     // spike2, who will fire a bullet
+            int canfire = rand.Next(0, 10);     // spike2, who will fire a bullet
 
             // update spike3
 
@@ -224,7 +224,7 @@ namespace WindowsGame2
             int teller;  // used for firing bullets
             
 
-        int canfire = rand.Next(0, maxturrets);     // spike2, who will fire a bullet
+        int canfire = rand.Next(0, 10);     // spike2, who will fire a bullet
 
         // spawn a spike4
 
@@ -422,7 +422,7 @@ namespace WindowsGame2
                         {
                             spikes5[icount].alive = true;
                             spikes5[icount].flip = false;
-                            spikes5[icount].position = new Vector2(1295, maxshardfire + rand.Next(400));
+                            spikes5[icount].position = new Vector2(1295, 100 + rand.Next(400));
                             founddead++;
                         }
                     }
@@ -571,7 +571,7 @@ namespace WindowsGame2
             {
                 spike5spawn = 16;
 
-                var XPosition = maxshardfire + rand.Next(14) * 80;
+                var XPosition = 100 + rand.Next(14) * 80;
                 founddead = 0;
 
                 for (int icount = 0; icount < maxspikes5; icount++)
@@ -614,7 +614,7 @@ namespace WindowsGame2
             {
                 spike5spawn = 8;
 
-                var XPosition = maxshardfire + rand.Next(14) * 80;
+                var XPosition = 100 + rand.Next(14) * 80;
                 founddead = 0;
 
                 for (int icount = 0; icount < maxspikes5; icount++)
@@ -800,7 +800,7 @@ namespace WindowsGame2
 
                             spikes5[icount].flip = false;
                             spikes5[icount].alive = true;
-                            spikes5[icount].position = new Vector2(1295, maxshardfire + rand.Next(0, 50));
+                            spikes5[icount].position = new Vector2(1295, 100 + rand.Next(0, 50));
                             spikes5[icount].velocity = new Vector2(-4, 0);
                             founddead++;
                           

@@ -377,11 +377,11 @@ namespace WindowsGame2
             {
                 scoredrawpoint = new Vector2(0.41f, 0.72f);
             }
-            if (numGems < maxturrets)
+            if (numGems < 10)
             {
                 gemdrawpoint = new Vector2(0.655f, 0.72f);
             }
-            if (numGems > 9 && numGems < maxshardfire)
+            if (numGems > 9 && numGems < 100)
             {
                 gemdrawpoint = new Vector2(0.642f, 0.72f);
             }
@@ -409,21 +409,21 @@ namespace WindowsGame2
                 drawStart2 = false;
             }
 
-            // The player's hit box is 75 x 55, offset left by maxplode3 and up by 15 from the ship
+            // The player's hit box is 75 x 55, offset left by 20 and up by 15 from the ship
             // position. It is built before input moves the ship, so collisions this frame use last
             // frame's position.
-            Rectangle flameRectangle = new Rectangle((int)character.position.X - maxplode3, (int)(character.position.Y - 15), 75, 55);
+            Rectangle flameRectangle = new Rectangle((int)character.position.X - 20, (int)(character.position.Y - 15), 75, 55);
             if(gameover)
             {
                 gameovertime++;
-                // When no level-up screen is showing, the game pauses after maxshardfire frames of
+                // When no level-up screen is showing, the game pauses after 100 frames of
                 // game over.
-                if(gameovertime > maxshardfire && !showlevelup)
+                if(gameovertime > 100 && !showlevelup)
                 {
                     gamepause = true;
                     updategame = false;
                 }
-                if (gameovertime > maxshardfire && showlevelup)
+                if (gameovertime > 100 && showlevelup)
                 {
                 }
 
@@ -441,7 +441,7 @@ namespace WindowsGame2
                     gamepause = false;
                     gameover = false;
                     gameovertime = 0;
-                    power = maxshardfire;
+                    power = 100;
                     score = startscore;
                     updategame = true;
                     jumpcount = 0;
@@ -481,7 +481,7 @@ namespace WindowsGame2
 
             if (mMenuDoOffset2)
             {
-                mMenuOffset2 = mMenuOffset2 + maxplode3;
+                mMenuOffset2 = mMenuOffset2 + 20;
                 if (mMenuOffset2 > 440)
                 {
                     mMenuDoOffset2 = false;
@@ -490,9 +490,9 @@ namespace WindowsGame2
             if (mMenuDoOffset3)
             {
 
-                mMenuOffset2 = mMenuOffset2 - maxplode3;
+                mMenuOffset2 = mMenuOffset2 - 20;
                 // The options panel closes only when the offset lands exactly on 0, so the step
-                // maxplode3 must evenly divide the distance it travelled.
+                // 20 must evenly divide the distance it travelled.
                 if (mMenuOffset2 == 0)
                 {
                     mMenuDoOffset3 = false;
@@ -551,7 +551,7 @@ namespace WindowsGame2
             {
                 if(Tut1.position.Y < 0 )
                 {
-                    if(updategame && tutorialtime < maxshardfire)
+                    if(updategame && tutorialtime < 100)
                     {
                         Tut1.position.Y += 25;
                     }
@@ -564,7 +564,7 @@ namespace WindowsGame2
             // The first tutorial panel leaves only after its time is up, a turret exists and
             // didwhatitoldyou is set. It then slides up 25 per frame to -800 before releasing
             // holdoff.
-            if(givetutorial1 && tutorialtime > maxshardfire && numturrets > 0 && didwhatitoldyou)
+            if(givetutorial1 && tutorialtime > 100 && numturrets > 0 && didwhatitoldyou)
             {
                 
                 if(Tut1.position.Y > -800)
@@ -943,7 +943,7 @@ namespace WindowsGame2
                         // text.
                         if (uMenuOffset == 0 && uMenuPos < 4)
                         {
-                            mMenuDelay = maxturrets;
+                            mMenuDelay = 10;
                             uMenuPos++;
                             uMenuSelect.position.X = uMenuSelect.position.X + 100;
                             if (uMenuPos == 0)
@@ -993,7 +993,7 @@ namespace WindowsGame2
                         // The level-up menu has three buttons (0..2), 125 px apart.
                         if (u1MenuOffset == 0 && u1MenuPos < 2)
                         {
-                            mMenuDelay = maxturrets;
+                            mMenuDelay = 10;
                             u1MenuPos++;
                             u1MenuSelect.position.X = u1MenuSelect.position.X + 125;
                            
@@ -1035,7 +1035,7 @@ namespace WindowsGame2
                     {
                         if (uMenuOffset == 0 && uMenuPos > 0)
                         {
-                            mMenuDelay = maxturrets;
+                            mMenuDelay = 10;
                             uMenuPos--;
                             uMenuSelect.position.X = uMenuSelect.position.X - 100;
                             if (uMenuPos == 0)
@@ -1084,7 +1084,7 @@ namespace WindowsGame2
                     {
                         if (u1MenuOffset == 0 && u1MenuPos > 0)
                         {
-                            mMenuDelay = maxturrets;
+                            mMenuDelay = 10;
                             FXnav.Play();
                             u1MenuPos--;
                             u1MenuSelect.position.X = u1MenuSelect.position.X - 125;
@@ -1220,7 +1220,7 @@ namespace WindowsGame2
                             mainmenu = false;
                             updategame = true;
                             lMenuActive = false;
-                            givetutorial2 = maxturrets;
+                            givetutorial2 = 10;
                             FXnav2.Play();
                         }
                     }
@@ -1269,10 +1269,10 @@ namespace WindowsGame2
                         character.position.Y += 9 * newgamepadState.ThumbSticks.Left.Y * -1;
                     }
                 }
-                // Upgrade2 levels 0..3 map remscore to maxturrets, 9, 8 and 7.
+                // Upgrade2 levels 0..3 map remscore to 10, 9, 8 and 7.
                 if (Upgrade2 == 0)
                 {
-                    remscore = maxturrets;
+                    remscore = 10;
                 }
                 if (Upgrade2 == 1)
                 {
@@ -1721,7 +1721,7 @@ namespace WindowsGame2
                             mode1 = false;
                             mode2 = false;
                             score = startscore;
-                            power = maxshardfire;
+                            power = 100;
                             FXnav2.Play();
                             levelvalue = 1;
                             showload2 = 5;
@@ -1927,7 +1927,7 @@ namespace WindowsGame2
                                 mode1 = false;
                                 mode2 = false;
                                 score = startscore;
-                                power = maxshardfire;
+                                power = 100;
                                 FXnav2.Play();
                                 levelvalue = 1;
                                 showload2 = 5;
@@ -1950,7 +1950,7 @@ namespace WindowsGame2
                             mode1 = false;
                             mode2 = false;
                             score = startscore;
-                            power = maxshardfire;
+                            power = 100;
 
                         }
 
@@ -2150,13 +2150,13 @@ namespace WindowsGame2
                         holdoff--;
                     }
 
-                    // A positive holdoff is pinned back to maxturrets after the decrement. It
+                    // A positive holdoff is pinned back to 10 after the decrement. It
                     // therefore reaches zero only when it was exactly 1 before the decrement, or
                     // when other code sets it to 0 directly (the A/X start prompts, the first
                     // white shot, tutorial exit, level select).
                     if(holdoff > 0)
                     {
-                        holdoff = maxturrets;
+                        holdoff = 10;
                     }
                     if (holdoff <= 0 && tutfire) UpdateCollections(flameRectangle);
                     UpdateCollections2(flameRectangle);

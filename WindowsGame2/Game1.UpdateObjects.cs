@@ -61,9 +61,9 @@ namespace WindowsGame2
         /// </summary>
         public void UpdatePowerup()
         {
-            // A spawn needs all three: the roll matches maxshardfire, gavepowerup is already true,
+            // A spawn needs all three: the roll matches 100, gavepowerup is already true,
             // and no power-up is on screen. So only one powerup1 exists at a time.
-            if (powerupspawn == maxshardfire && gavepowerup && powerup1.alive == false)
+            if (powerupspawn == 100 && gavepowerup && powerup1.alive == false)
             {
                 if (levelvalue == 1)
                 {
@@ -73,14 +73,14 @@ namespace WindowsGame2
                     {
                         powerup1.alive = true;
                         gavepowerup = true;
-                        // X falls in 350..849; Y starts at 180 and spans maxshardfire values.
-                        powerup1.position = new Vector2(rand.Next(500) + 350, rand.Next(maxshardfire) + 180);
+                        // X falls in 350..849; Y in 180..279.
+                        powerup1.position = new Vector2(rand.Next(500) + 350, rand.Next(100) + 180);
                     }
                 }
                 else
                 {
                     powerup1.alive = true;
-                    powerup1.position = new Vector2(rand.Next(500) + 350, rand.Next(maxshardfire) + 180);
+                    powerup1.position = new Vector2(rand.Next(500) + 350, rand.Next(100) + 180);
                 }
             }
             if (powerup1.alive)
@@ -95,8 +95,8 @@ namespace WindowsGame2
                 if (pupwrect.Intersects(charrect) && character.alive == true && gameover == false)
                 {
                     collectedpoints = true;
-                    // Collecting resets power to maxshardfire and adds 125 to the score.
-                    power = maxshardfire;
+                    // Collecting resets power to 100 and adds 125 to the score.
+                    power = 100;
                     powerup1.dropper = 0;
                     FXreload.Play();
                     powerup1.alive = false;
@@ -196,9 +196,9 @@ namespace WindowsGame2
                     // Velocity is subtracted, so a positive velocity moves a bullet left and up.
                     bullets[i].position.X -= bullets[i].velocity.X;
                     bullets[i].position.Y -= bullets[i].velocity.Y;
-                    // The hit box is shifted left by maxturrets and up by 25, and shrunk by 14 on
+                    // The hit box is shifted left by 10 and up by 25, and shrunk by 14 on
                     // each side length.
-                    Rectangle bulletrect = new Rectangle((int)bullets[i].position.X - maxturrets, (int)bullets[i].position.Y - 25, bullets[i].sprite.Width - 14, bullets[i].sprite.Height - 14);
+                    Rectangle bulletrect = new Rectangle((int)bullets[i].position.X - 10, (int)bullets[i].position.Y - 25, bullets[i].sprite.Width - 14, bullets[i].sprite.Height - 14);
                     {
                         for (int j = 0; j < maxshards; j++)
                         {
@@ -288,7 +288,7 @@ namespace WindowsGame2
                         bullets2[i].position.X = boss1.position.X + ((float)Math.Sin(3.769911289215088e+07)) / 2f;
                         bullets2[i].position.Y = boss1.position.Y + ((float)Math.Cos(3.769911289215088e+07)) / 2f;
                     }
-                    Rectangle bullet2rect = new Rectangle((int)bullets2[i].position.X - maxturrets, (int)bullets2[i].position.Y - 25, bullets2[i].sprite.Width - 14, bullets2[i].sprite.Height - 14);
+                    Rectangle bullet2rect = new Rectangle((int)bullets2[i].position.X - 10, (int)bullets2[i].position.Y - 25, bullets2[i].sprite.Width - 14, bullets2[i].sprite.Height - 14);
                     if (bullet2rect.Intersects(charrect) && character.alive == true)
                     {
                         character.alive = false;
@@ -330,7 +330,7 @@ namespace WindowsGame2
                     // drifts mostly vertically compared with bullets2.
                     bullets3[i].position.Y -= bullets3[i].velocity.Y / 8;
                     bullets3[i].position.X -= bullets3[i].velocity.X / 14;
-                    Rectangle bulletrect = new Rectangle((int)bullets3[i].position.X - maxturrets, (int)bullets3[i].position.Y - 25, bullets3[i].sprite.Width - 14, bullets3[i].sprite.Height - 14);
+                    Rectangle bulletrect = new Rectangle((int)bullets3[i].position.X - 10, (int)bullets3[i].position.Y - 25, bullets3[i].sprite.Width - 14, bullets3[i].sprite.Height - 14);
                     {
                         for (int j = 0; j < maxshards; j++)
                         {
@@ -436,12 +436,11 @@ namespace WindowsGame2
         /// <param name="charrect">Charrect</param>
         public void UpdateShip(Rectangle charrect)
         {
-            // With shipactive false, shipspawn keeps its last value. If that value equals
-            // maxshardfire, spawns can continue.
+            // With shipactive false, shipspawn keeps its last value. If that value is 100,
+            // spawns can continue.
             if(shipactive) shipspawn = rand.Next(120);
-            // With the roll in 0..119, a spawn happens on roughly 1 frame in 120, as long as
-            // maxshardfire falls in that range.
-            if (shipspawn == maxshardfire)
+            // With the roll in 0..119, a spawn happens on roughly 1 frame in 120.
+            if (shipspawn == 100)
             {
                 if (ship.alive == false && gameover == false)
                 {
@@ -449,19 +448,19 @@ namespace WindowsGame2
                     // each new pass rolls a fresh direction.
                     if (ship.flip == 0)
                     {
-                        ship.flip = rand.Next(-100, maxshardfire);
+                        ship.flip = rand.Next(-100, 100);
                     }
                     // A positive flip enters from X 1400 and flies left. Zero or negative enters
-                    // from X -100 and flies right. The entry Y is in maxshardfire..559.
+                    // from X -100 and flies right. The entry Y is in 100..559.
                     if (ship.flip > 0)
                     {
                         ship.alive = true;
-                        ship.position = new Vector2(1400, rand.Next(maxshardfire, 560));
+                        ship.position = new Vector2(1400, rand.Next(100, 560));
                     }
                     else
                     {
                         ship.alive = true;
-                        ship.position = new Vector2(-100, rand.Next(maxshardfire, 560));
+                        ship.position = new Vector2(-100, rand.Next(100, 560));
                     }
                 }
             }
@@ -491,7 +490,7 @@ namespace WindowsGame2
                     shipsheild.alphavalue -= 0.05f;
                 }
 
-                Rectangle shiprect = new Rectangle((int)ship.position.X - 27, (int)ship.position.Y - 18, ship.sprite.Width - maxplus, ship.sprite.Height - 30);
+                Rectangle shiprect = new Rectangle((int)ship.position.X - 27, (int)ship.position.Y - 18, ship.sprite.Width - 45, ship.sprite.Height - 30);
                 {
                     if  (shiprect.Intersects(charrect) && character.alive == true)
                     {
@@ -559,9 +558,9 @@ namespace WindowsGame2
                 {
                     boss1.velocity.X = 2f;
                 }
-                // sTurret is in 0..maxturrets-1. A value of 5 fires boss-1 shots, and values below
-                // 5 fire for bosses 3 and 4, so the rates depend on maxturrets.
-                sTurret = rand.Next(0, maxturrets);
+                // sTurret is in 0..9. A value of 5 fires boss-1 shots, and values below
+                // 5 fire for bosses 3 and 4.
+                sTurret = rand.Next(0, 10);
 
                 boss1.position.X += boss1.velocity.X;
                 if (sTurret == 5)
@@ -588,7 +587,7 @@ namespace WindowsGame2
                 if (boss1active == true || boss2active == true || boss4active == true)
                 {
                     // Bosses 1, 2 and 4 share this hit box. Boss 3 uses a narrower one below it.
-                    Rectangle boss1rect = new Rectangle((int)boss1.position.X - maxhoverlight, (int)boss1.position.Y - 70, boss1.sprite.Width - maxshardfire, boss1.sprite.Height - 350);
+                    Rectangle boss1rect = new Rectangle((int)boss1.position.X - 200, (int)boss1.position.Y - 70, boss1.sprite.Width - 100, boss1.sprite.Height - 350);
                     if (boss1rect.Intersects(charrect) && character.alive == true)
                     {
                         character.alive = false;
@@ -600,7 +599,7 @@ namespace WindowsGame2
                 }
                 if (boss3active == true )
                 {
-                    Rectangle boss1rect = new Rectangle((int)boss1.position.X - 140, (int)boss1.position.Y + maxplode3, boss1.sprite.Width - 240, boss1.sprite.Height - 390);
+                    Rectangle boss1rect = new Rectangle((int)boss1.position.X - 140, (int)boss1.position.Y + 20, boss1.sprite.Width - 240, boss1.sprite.Height - 390);
                     if (boss1rect.Intersects(charrect) && character.alive == true)
                     {
                         character.alive = false;
@@ -618,13 +617,13 @@ namespace WindowsGame2
             // The roll is 0..109, so ship2 spawns on about 1 frame in 110 while active. It enters
             // from the top at X 300 when flip is positive, otherwise at X 980.
             if (ship2active) shipspawn2 = rand.Next(110);
-            if (shipspawn2 == maxshardfire)
+            if (shipspawn2 == 100)
             {
                 if (ship2.alive == false && gameover == false)
                 {
                     if (ship2.flip == 0)
                     {
-                        ship2.flip = rand.Next(-100, maxshardfire);
+                        ship2.flip = rand.Next(-100, 100);
                     }
                     if (ship2.flip > 0)
                     {
@@ -677,7 +676,7 @@ namespace WindowsGame2
                 ScrollObject1.alive = true;
                 // Respawns off-screen to the right, at X 1500..2499 and Y 0..1499.
                 ScrollObject1.position = new Vector2(rand.Next(1500, 2500), rand.Next(0, 1500));
-                ScrollObject1.velocity = new Vector2(rand.Next(5, maxplode3), 0);
+                ScrollObject1.velocity = new Vector2(rand.Next(5, 20), 0);
             }
             else
             {
@@ -693,7 +692,7 @@ namespace WindowsGame2
             {
                 ScrollObject2.alive = true;
                 ScrollObject2.position = new Vector2(rand.Next(1500, 2500), rand.Next(0, 1500));
-                ScrollObject2.velocity = new Vector2(rand.Next(maxturrets, maxplode3), 0);
+                ScrollObject2.velocity = new Vector2(rand.Next(10, 20), 0);
             }
             else
             {
@@ -707,7 +706,7 @@ namespace WindowsGame2
             {
                 ScrollObject3.alive = true;
                 ScrollObject3.position = new Vector2(rand.Next(1500, 2500), rand.Next(0, 1500));
-                ScrollObject3.velocity = new Vector2(rand.Next(maxturrets, maxplode3), 0);
+                ScrollObject3.velocity = new Vector2(rand.Next(10, 20), 0);
             }
             else
             {
@@ -721,7 +720,7 @@ namespace WindowsGame2
             {
                 ScrollObject4.alive = true;
                 ScrollObject4.position = new Vector2(rand.Next(1500, 2500), rand.Next(0, 1500));
-                ScrollObject4.velocity = new Vector2(rand.Next(maxturrets, maxplode3), 0);
+                ScrollObject4.velocity = new Vector2(rand.Next(10, 20), 0);
             }
             else
             {
@@ -735,7 +734,7 @@ namespace WindowsGame2
             {
                 ScrollObject5.alive = true;
                 ScrollObject5.position = new Vector2(rand.Next(1500, 2500), rand.Next(0, 1500));
-                ScrollObject5.velocity = new Vector2(rand.Next(maxturrets, maxplode3), 0);
+                ScrollObject5.velocity = new Vector2(rand.Next(10, 20), 0);
             }
             else
             {
@@ -875,11 +874,11 @@ collect[i].sprite.Width / 2, collect[i].sprite.Height / 2);
                             collect[i].orbit2 = rand.Next(3, 8);
                         }
                         // Spawns at X -150..1399, up to 500 above the screen. Scale is 0.5 up to
-                        // (maxturrets-1)/10.
+                        // 0.9.
                         collect[i].position = new Vector2(rand.Next(-150, 1400), rand.Next(-500, 0));
                         collect[i].velocity = ((rand.Next(35, 150)) / 10000f);
                         collect[i].rotation = 0;
-                        collect[i].scale = ((rand.Next(5, maxturrets)) / 10f);
+                        collect[i].scale = ((rand.Next(5, 10)) / 10f);
                         collect[i].alive = true;
                         collect[i].spread = 50;
                     }
@@ -1000,9 +999,9 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                         // orbit is in 3..11.
                         planet1[i].orbit = rand.Next(3, 12);
                         // Raising upgradeValue4 narrows the X range and moves the Y range closer
-                        // to the screen. Both rand.Next calls need min <= max, so upgradeValue4
-                        // has an upper limit set by maxhoverlight, maxplode3 and maxshardfire.
-                        planet1[i].position = new Vector2(rand.Next(maxhoverlight, 3600 - (int)upgradeValue4 * maxplode3), rand.Next(-1051 + ((int)upgradeValue4 * maxshardfire), -50));
+                        // to the screen. Both rand.Next calls need min <= max, which sets
+                        // upgradeValue4 an upper limit.
+                        planet1[i].position = new Vector2(rand.Next(200, 3600 - (int)upgradeValue4 * 20), rand.Next(-1051 + ((int)upgradeValue4 * 100), -50));
                         planet1[i].rotation = 0f;
                         planet1[i].alive = true;
                     }
@@ -1072,8 +1071,8 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                     if (founddead == 0)
                         {
                        spikes[i].alive = true;
-                    // Spikes enter at X 1295, Y maxshardfire..maxshardfire+399.
-                    spikes[i].position = new Vector2(1295, maxshardfire + rand.Next(400));
+                    // Spikes enter at X 1295, Y 100..499.
+                    spikes[i].position = new Vector2(1295, 100 + rand.Next(400));
                     founddead++;
                     
                      }
@@ -1088,7 +1087,7 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                 {
                     {
                        
-                       int sTurret = rand.Next(0, maxturrets);
+                       int sTurret = rand.Next(0, 10);
                           if (sTurret == 5)
                        {
                            CreateBullets(444, i);
