@@ -1,20 +1,13 @@
 #region Using Statements
 
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework
-    .Audio;
-using Microsoft.Xna.Framework
-    .Content;
-using Microsoft.Xna.Framework
-    .GamerServices;
-using Microsoft.Xna.Framework
-    .Graphics;
-using Microsoft.Xna.Framework
-    .Input;
-using Microsoft.Xna.Framework
-    .Media;
-using Microsoft.Xna.Framework
-    .Storage;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Microsoft.Xna.Framework.Storage;
 #endregion
 
 namespace WindowsGame2
