@@ -326,8 +326,8 @@ namespace WindowsGame2
                     // Both points are truncated to whole pixels before measuring, so hits are
                     // judged on integer coordinates. The test is strictly less than, so an object
                     // exactly at the edge survives.
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(spikes[i].position.X), (int)(spikes[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(spikes[i].position.X), (int)(spikes[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     // The repeated alive check inside the condition is redundant with the
                     // enclosing if.
@@ -351,8 +351,8 @@ namespace WindowsGame2
             {
                 if (spikes2[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(spikes2[i].position.X), (float)(int)(spikes2[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(spikes2[i].position.X), (int)(spikes2[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && spikes2[i].alive)
                     {
@@ -370,8 +370,8 @@ namespace WindowsGame2
             {
                 if (spikes3[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(spikes3[i].position.X), (float)(int)(spikes3[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(spikes3[i].position.X), (int)(spikes3[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && spikes3[i].alive)
                     {
@@ -389,8 +389,8 @@ namespace WindowsGame2
             {
                 if (spikes4[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(spikes4[i].position.X), (float)(int)(spikes4[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(spikes4[i].position.X), (int)(spikes4[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && spikes4[i].alive)
                     {
@@ -421,8 +421,8 @@ namespace WindowsGame2
             {
                 if (spikes5[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(spikes5[i].position.X), (float)(int)(spikes5[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(spikes5[i].position.X), (int)(spikes5[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && spikes5[i].alive)
                     {
@@ -442,8 +442,8 @@ namespace WindowsGame2
             {
                 if (bullets[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(bullets[i].position.X), (float)(int)(bullets[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(bullets[i].position.X), (int)(bullets[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && bullets[i].alive)
                     {
@@ -463,8 +463,8 @@ namespace WindowsGame2
             {
                 if (bullets2[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(bullets2[i].position.X), (float)(int)(bullets2[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(bullets2[i].position.X), (int)(bullets2[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && bullets2[i].alive)
                     {
@@ -481,8 +481,8 @@ namespace WindowsGame2
             {
                 if (bullets3[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(bullets3[i].position.X), (float)(int)(bullets3[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(bullets3[i].position.X), (int)(bullets3[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && bullets3[i].alive)
                     {
@@ -501,8 +501,8 @@ namespace WindowsGame2
             {
                 if (collect[i].alive)
                 {
-                    Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                    Vector2 screenpos2 = new Vector2((float)(int)(collect[i].position.X), (float)(int)(collect[i].position.Y));
+                    Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                    Vector2 screenpos2 = new Vector2((int)(collect[i].position.X), (int)(collect[i].position.Y));
                     float screendistance = Vector2.Distance(screenpos, screenpos2);
                     if (screendistance < radius + (upgradeValue2 * 8) && collect[i].alive)
                     {
@@ -519,8 +519,8 @@ namespace WindowsGame2
             }
             if (ship.alive)
             {
-                Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                Vector2 screenpos2 = new Vector2((float)(int)(ship.position.X), (float)(int)(ship.position.Y));
+                Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                Vector2 screenpos2 = new Vector2((int)(ship.position.X), (int)(ship.position.Y));
                 float screendistance = Vector2.Distance(screenpos, screenpos2);
                 if (screendistance < radius + (upgradeValue2 * 8) && ship.alive)
                 {
@@ -535,8 +535,8 @@ namespace WindowsGame2
             }
             if (ship2.alive)
             {
-                Vector2 screenpos = new Vector2((float)(int)(xpos), (float)(int)(ypos));
-                Vector2 screenpos2 = new Vector2((float)(int)(ship2.position.X), (float)(int)(ship2.position.Y));
+                Vector2 screenpos = new Vector2((int)(xpos), (int)(ypos));
+                Vector2 screenpos2 = new Vector2((int)(ship2.position.X), (int)(ship2.position.Y));
                 float screendistance = Vector2.Distance(screenpos, screenpos2);
                 if (screendistance < radius + (upgradeValue2 * 8) && ship2.alive)
                 {

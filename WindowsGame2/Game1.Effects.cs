@@ -204,7 +204,7 @@ namespace WindowsGame2
                 if (particle1[i].alive)
                 {
                     particle1[i].rotationdraw += (float)particle1[i].rotate;
-                    particle1[i].scale -= (float)0.03;
+                    particle1[i].scale -= 0.03f;
                     particle1[i].alphavalue -= 0.025f;
                     if (particle1[i].alphavalue < 0)
                     {
@@ -220,7 +220,7 @@ namespace WindowsGame2
                 if (particle0[i].alive)
                 {
                     particle0[i].rotationdraw += (float)particle0[i].rotate;
-                    particle0[i].scale -= (float)0.03;
+                    particle0[i].scale -= 0.03f;
                     particle0[i].alphavalue -= 0.025f;
                     if (particle0[i].alphavalue < 0)
                     {
@@ -246,16 +246,16 @@ namespace WindowsGame2
             {
                 if (particle12[i].alive)
                 {
-                    particle12[i].scale2.X += (float)0.008;
-                    particle12[i].scale2.Y += (float)0.008;
+                    particle12[i].scale2.X += 0.008f;
+                    particle12[i].scale2.Y += 0.008f;
                     particle12[i].alphavalue -= 0.021f;
                     if (particle12[i].alphavalue < 0)
                     {
                         particle12[i].alive = false;
                         particle12[i].alphavalue = 1;
                         // Scale is put back to 1 so the next spawn starts from normal size.
-                        particle12[i].scale2.X = (float)1f;
-                        particle12[i].scale2.Y = (float)1f;
+                        particle12[i].scale2.X = 1f;
+                        particle12[i].scale2.Y = 1f;
                     }
                 }
             }
@@ -272,7 +272,7 @@ namespace WindowsGame2
             {
                 if (particle21[i].alive)
                 {
-                    particle21[i].scale += (float)0.05;
+                    particle21[i].scale += 0.05f;
                     particle21[i].alphavalue -= 0.05f;
                     if (particle21[i].alphavalue < 0)
                     {
@@ -341,7 +341,7 @@ namespace WindowsGame2
                 {
                     particle4[i].alphavalue -= 0.01f;
                     particle4[i].rotationdraw += (float)particle4[i].rotate;
-                    particle4[i].scale -= (float)0.025;
+                    particle4[i].scale -= 0.025f;
                     if (particle4[i].alphavalue < 0)
                     {
                         particle4[i].alive = false;
@@ -363,7 +363,7 @@ namespace WindowsGame2
                 {
                     particle15[i].alphavalue -= 0.01f;
                     particle15[i].rotationdraw += (float)particle15[i].rotate;
-                    particle15[i].scale -= (float)0.025;
+                    particle15[i].scale -= 0.025f;
                     if (particle15[i].alphavalue < 0)
                     {
                         particle15[i].alive = false;
@@ -385,7 +385,7 @@ namespace WindowsGame2
                 {
                     particle16[i].alphavalue -= 0.01f;
                     particle16[i].rotationdraw += (float)particle16[i].rotate;
-                    particle16[i].scale -= (float)0.025;
+                    particle16[i].scale -= 0.025f;
                     if (particle16[i].alphavalue < 0)
                     {
                         particle16[i].alive = false;
@@ -409,7 +409,7 @@ namespace WindowsGame2
                 if (particle3[i].alive)
                 {
                     particle3[i].rotationdraw += (float)particle3[i].rotate;
-                    particle3[i].scale -= (float)0.07;
+                    particle3[i].scale -= 0.07f;
                     particle3[i].alphavalue -= 0.035f;
                     if (particle3[i].alphavalue < 0)
                     {
@@ -431,7 +431,7 @@ namespace WindowsGame2
                 if (particle6[i].alive)
                 {
                     particle6[i].rotationdraw += (float)particle6[i].rotate;
-                    particle6[i].scale -= (float)0.03;
+                    particle6[i].scale -= 0.03f;
                     particle6[i].alphavalue -= 0.01f;
                     if (particle6[i].alphavalue < 0)
                     {
@@ -917,7 +917,7 @@ namespace WindowsGame2
                 // ialpha1 grows by 0.05 each call only on level 1 outside the main menu before
                 // points are collected, so this draw call also acts as a per-frame fade timer.
                 if (!collectedpoints && levelvalue == 1 && mainmenu == false)
-                ialpha1 += (float)0.05;
+                ialpha1 += 0.05f;
                 spriteBatch.End();
             }
         }

@@ -276,8 +276,8 @@ namespace WindowsGame2
                         // that spike's spread. The drift applied above is overwritten.
                         if (bullets2[i].relativeposition > 0)
                         {
-                            bullets2[i].position.X = spikes4[bullets2[i].tofollow].position.X + (float)Math.Sin((double)(bullets2[i].relativeposition * 60 * 100f * MathHelper.TwoPi * 500)) * (spikes4[bullets2[i].tofollow].spread * 1f);
-                            bullets2[i].position.Y = spikes4[bullets2[i].tofollow].position.Y + (float)Math.Cos((double)(bullets2[i].relativeposition * 60 * 100f * MathHelper.TwoPi * 500)) * (spikes4[bullets2[i].tofollow].spread * 1f);
+                            bullets2[i].position.X = spikes4[bullets2[i].tofollow].position.X + (float)Math.Sin((bullets2[i].relativeposition * 60 * 100f * MathHelper.TwoPi * 500)) * (spikes4[bullets2[i].tofollow].spread * 1f);
+                            bullets2[i].position.Y = spikes4[bullets2[i].tofollow].position.Y + (float)Math.Cos((bullets2[i].relativeposition * 60 * 100f * MathHelper.TwoPi * 500)) * (spikes4[bullets2[i].tofollow].spread * 1f);
                         }
                     }
                     if (boss3active)
