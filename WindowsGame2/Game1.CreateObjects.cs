@@ -287,7 +287,7 @@ namespace WindowsGame2
         /// <summary>
         /// Same as CreateExplosion but draws from particle0.
         /// </summary>
-        public void aCreateExplosion(float xpos, float ypos)
+        public void CreateFallingStarExplosion(float xpos, float ypos)
         {
             for (int i = 0; i < 60; i++)
             {
@@ -628,7 +628,7 @@ namespace WindowsGame2
         /// <summary>
         /// Identical to CreateBlastLightC except for the much smaller 0.05 scale.
         /// </summary>
-        public void aCreateBlastLightC(float xpos, float ypos)
+        public void CreateFallingStarBlastLightC(float xpos, float ypos)
         {
             founddead = 0;
             for (int i = 0; i < maxplode3; i++)
@@ -918,8 +918,8 @@ namespace WindowsGame2
         /// </summary>
         public void CreateBullets2(float posX, float posY)
         {
-            int temp_numberX = rand.Next(0, 10);
-            int temp_numberY = rand.Next(0, 10);
+            int rollX = rand.Next(0, 10);
+            int rollY = rand.Next(0, 10);
 
             for (int i = 0; i < maxbullets2; i++)
             {
@@ -937,13 +937,13 @@ namespace WindowsGame2
                     bullets2[i].velocity.X = rand.Next(5, 8);
                     bullets2[i].velocity.Y = rand.Next(5, 8);
 
-                    if (temp_numberX > 5)
+                    if (rollX > 5)
                     {
                         bullets2[i].velocity.X = bullets2[i].velocity.X * -1;
 
                     }
 
-                    if (temp_numberY > 5)
+                    if (rollY > 5)
                     {
                         bullets2[i].velocity.Y = bullets2[i].velocity.Y * -1;
                     }
@@ -953,16 +953,16 @@ namespace WindowsGame2
             }
         }
         /// <summary>
-        /// avoidzero lets only the first free slot be filled. The loop still runs to the end, but
+        /// spawned lets only the first free slot be filled. The loop still runs to the end, but
         /// no further slots are taken. If none are free, nothing is spawned.
         /// </summary>
         public void CreateBullets2a(float posX, float posY, int followindex, int relpos)
         {
-            int avoidzero = 0;
+            int spawned = 0;
 
             for (int i = 0; i < maxbullets2; i++)
             {
-                if (!bullets2[i].alive && avoidzero == 0)
+                if (!bullets2[i].alive && spawned == 0)
                 {
                     bullets2[i].alive = true;
                     bullets2[i].tofollow = followindex;
@@ -972,7 +972,7 @@ namespace WindowsGame2
 
                     bullets2[i].position = new Vector2(posX, posY);
                     bullets2[i].relativeposition = relpos;
-                    avoidzero = 1;
+                    spawned = 1;
                 }
 
             }
@@ -984,11 +984,11 @@ namespace WindowsGame2
         /// </summary>
         public void CreateSpikes3(float posX, float posY)
         {
-            int avoidzero = 0;
+            int spawned = 0;
 
             for (int i = 0; i < maxspikes3; i++)
             {
-                if (!spikes3[i].alive && avoidzero == 0)
+                if (!spikes3[i].alive && spawned == 0)
                 {
                     spikes3[i].tofollow = -1;
 
@@ -1001,7 +1001,7 @@ namespace WindowsGame2
                     spikes3[i].position = new Vector2(posX, posY);
                     spikes3sheild[i].position.X = spikes3[i].position.X;
                     spikes3sheild[i].position.Y = spikes3[i].position.Y;
-                    avoidzero++;
+                    spawned++;
                 }
 
             }
@@ -1013,8 +1013,8 @@ namespace WindowsGame2
         /// </summary>
         public void CreateBullets3(float posX, float posY)
         {
-            int temp_numberX = rand.Next(0, 10);
-            int temp_numberY = rand.Next(0, 10);
+            int rollX = rand.Next(0, 10);
+            int rollY = rand.Next(0, 10);
 
             for (int i = 0; i < maxbullets3; i++)
             {
@@ -1029,7 +1029,7 @@ namespace WindowsGame2
                     bullets3[i].velocity.X = rand.Next(5, 8);
                     bullets3[i].velocity.Y = rand.Next(10, 16);
 
-                    if (temp_numberX > 5)
+                    if (rollX > 5)
                     {
                         bullets3[i].velocity.X = bullets3[i].velocity.X * -1;
 
@@ -1237,7 +1237,7 @@ namespace WindowsGame2
         /// or at 0 if all 70 slots in particle14 were alive. Any later spawner that does not zero
         /// founddead itself inherits that value.
         /// </summary>
-        public void CreateDestruction(float X_Index, float Y_Index)
+        public void CreateDestruction(float xpos, float ypos)
         {
             founddead = 0;
             for (int i = 0; i < maxdestroy; i++)
@@ -1248,29 +1248,29 @@ namespace WindowsGame2
                     {
                         founddead++;
                         particle14[i].alive = true;
-                        particle14[i].position.X = X_Index;
-                        particle14[i].position.Y = Y_Index;
+                        particle14[i].position.X = xpos;
+                        particle14[i].position.Y = ypos;
                     }
                 }
             }
         }
-        public void CreateSuperDestruction( float X_Index, float Y_Index)
+        public void CreateSuperDestruction( float xpos, float ypos)
         {
             particle18.alive = true;
-            particle18.position.X = X_Index;
-            particle18.position.Y = Y_Index;
+            particle18.position.X = xpos;
+            particle18.position.Y = ypos;
         }
         /// <summary>
         /// Every object destroyed through this path also drops a crystal. The crystal is requested
         /// before the particle, so it still spawns when particle17 is full, but it is skipped when
         /// every collect2 slot is taken.
         /// </summary>
-        public void CreateDestruction2(float X_Index, float Y_Index)
+        public void CreateDestruction2(float xpos, float ypos)
         {
             founddead = 0;
             // Crystal spawning does not read founddead, so zeroing it on the line above only
             // affects the particle17 loop below.
-            CreateCrystal(X_Index, Y_Index);
+            CreateCrystal(xpos, ypos);
             for (int i = 0; i < maxdestroy2; i++)
             {
                 if (!particle17[i].alive)
@@ -1282,8 +1282,8 @@ namespace WindowsGame2
                         particle17[i].rotationdraw = rand.Next(360);
                         founddead++;
                         particle17[i].alive = true;
-                        particle17[i].position.X = X_Index;
-                        particle17[i].position.Y = Y_Index;
+                        particle17[i].position.X = xpos;
+                        particle17[i].position.Y = ypos;
                     }
                 }
             }
@@ -1291,7 +1291,7 @@ namespace WindowsGame2
         /// <summary>
         /// The light is placed 10 pixels above the given point.
         /// </summary>
-        public void CreateFireLight(float X_Index, float Y_Index)
+        public void CreateFireLight(float xpos, float ypos)
         {
             founddead = 0;
             for (int i = 0; i < maxfirelight; i++)
@@ -1303,8 +1303,8 @@ namespace WindowsGame2
                         founddead++;
                         particle19[i].alive = true;
                        
-                        particle19[i].position.X = X_Index;
-                        particle19[i].position.Y = Y_Index - 10;
+                        particle19[i].position.X = xpos;
+                        particle19[i].position.Y = ypos - 10;
                     }
                 }
             }
@@ -1312,7 +1312,7 @@ namespace WindowsGame2
         /// <summary>
         /// Hover lights start at half opacity.
         /// </summary>
-        public void CreateHoverLight(float X_Index, float Y_Index)
+        public void CreateHoverLight(float xpos, float ypos)
         {
             founddead = 0;
             for (int i = 0; i < maxhoverlight; i++)
@@ -1325,8 +1325,8 @@ namespace WindowsGame2
                         particle20[i].alive = true;
                         particle20[i].alphavalue = 0.5f;
 
-                        particle20[i].position.X = X_Index;
-                        particle20[i].position.Y = Y_Index ;
+                        particle20[i].position.X = xpos;
+                        particle20[i].position.Y = ypos ;
                     }
                 }
             }

@@ -1019,8 +1019,8 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
             xpos = xpos + 100;
             ypos = ypos + 100;
             FXsplode.Play();
-            aCreateBlastLightC(xpos, ypos);
-            aCreateExplosion(xpos, ypos);
+            CreateFallingStarBlastLightC(xpos, ypos);
+            CreateFallingStarExplosion(xpos, ypos);
             // Splash uses 3 and 120. CreateFallingStar2 uses 3 and 400.
             CreateSplashDamage(xpos, ypos, 3, 120);
         }
