@@ -676,7 +676,7 @@ namespace WindowsGame2
                 if (planet1[i].alive)
                 {
                     // Rotation is stored in larger units and divided by 25 here to get radians.
-                    spriteBatch.Draw(planet1[i].sprite, planet1[i].position, null, Color.White, (float)planet1[i].rotation / 25f, planet1[i].center, 0.75f, SpriteEffects.None, 0f);
+                    spriteBatch.Draw(planet1[i].sprite, planet1[i].position, null, Color.White, planet1[i].rotation / 25f, planet1[i].center, 0.75f, SpriteEffects.None, 0f);
                 }
             }
             spriteBatch.End();

@@ -383,10 +383,10 @@ namespace WindowsGame2
 				this.planet1[i] = new planetObject(this.Content.Load<Texture2D>("Sprites\\asteroid2"));
 				// The planets start far off to the right, with X from 14000 to 14999, and above
 				// the top edge at a Y from -200 to -499.
-				this.planet1[i].position = new Vector2((float)this.rand.Next(14000, 15000), (float)(this.rand.Next(200, 500) * -1));
+				this.planet1[i].position = new Vector2(this.rand.Next(14000, 15000), this.rand.Next(200, 500) * -1);
 				// Next(35, 150) / 15000 gives a velocity from about 0.00233 to 0.00993. The orbit
 				// value that follows is an integer from 1 to 7.
-				this.planet1[i].velocity = (float)this.rand.Next(35, 150) / 15000f;
+				this.planet1[i].velocity = this.rand.Next(35, 150) / 15000f;
 				this.planet1[i].orbit = this.rand.Next(1, 8);
 				this.planet1[i].alive = false;
 			}
@@ -397,8 +397,8 @@ namespace WindowsGame2
 				this.shard1[i] = new planetObject(this.Content.Load<Texture2D>("Sprites\\bullet"));
 				// The shards are spawned further out than the planets, with X from 20000 to 24999,
 				// and use the same velocity range.
-				this.shard1[i].position = new Vector2((float)this.rand.Next(20000, 25000), (float)(this.rand.Next(200, 500) * -1));
-				this.shard1[i].velocity = (float)this.rand.Next(35, 150) / 15000f;
+				this.shard1[i].position = new Vector2(this.rand.Next(20000, 25000), this.rand.Next(200, 500) * -1);
+				this.shard1[i].velocity = this.rand.Next(35, 150) / 15000f;
 				this.shard1[i].alive = false;
 			}
 			this.character = new GameObject(this.Content.Load<Texture2D>("Sprites\\Character2_FG2"));
@@ -458,21 +458,21 @@ namespace WindowsGame2
 				this.particle0[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle3b1"));
 				// Rotations are stored in radians. Next(360) gives a whole number of degrees from
 				// 0 to 359 before the conversion.
-				this.particle0[i].rotationdraw = MathHelper.ToRadians(((float)this.rand.Next(360)));
+				this.particle0[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle0[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle0[i].scale = this.rand.NextDouble();
 			}
 			for (int i = 0; i < maxplode; i++)
 			{
 				this.particle1[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle3b"));
-				this.particle1[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle1[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle1[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle1[i].scale = this.rand.NextDouble() / 2.0;
 			}
 			for (int i = 0; i < maxfire; i++)
 			{
 				this.particle2[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\smoke4"));
-				this.particle2[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle2[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle2[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle2[i].scale = this.rand.NextDouble();
 				this.particle2[i].alphavalue = 1f;
@@ -486,14 +486,14 @@ namespace WindowsGame2
 			for (int i = 0; i < 60; i++)
 			{
 				this.particle3[i] = new particleExplosion(this.zoomburst1);
-				this.particle3[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle3[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle3[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle3[i].scale = this.rand.NextDouble();
 			}
 			for (int i = 0; i < maxsparks; i++)
 			{
 				this.particle4[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle5"));
-				this.particle4[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle4[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle4[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle4[i].scale = this.rand.NextDouble();
 				// Integer division happens before the cast, so each component is a whole number
@@ -504,14 +504,14 @@ namespace WindowsGame2
 			for (int i = 0; i < maxflare; i++)
 			{
 				this.particle5[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle5"));
-				this.particle5[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle5[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle5[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle5[i].scale = 2.0;
 			}
 			for (int i = 0; i < maxdisrupt; i++)
 			{
 				this.particle6[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle6"));
-				this.particle6[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle6[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle6[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle6[i].scale = 1.0;
 			}
@@ -522,7 +522,7 @@ namespace WindowsGame2
 				// loads before it are replaced.
 				this.particle7[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\shardfire3"));
 				this.particle7[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\shardfire2"));
-				this.particle7[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle7[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle7[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle7[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle7[i].alphavalue = 0.005f;
@@ -530,7 +530,7 @@ namespace WindowsGame2
 			for (int i = 0; i < maxsunburst; i++)
 			{
 				this.particle8[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle11"));
-				this.particle8[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle8[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle8[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle8[i].scale = this.rand.NextDouble() / 2.0;
 				this.particle8[i].alphavalue = 0.005f;
@@ -551,7 +551,7 @@ namespace WindowsGame2
 			for (int i = 0; i < maxgunburst; i++)
 			{
 				this.particle9[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\shardfire2"));
-				this.particle9[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle9[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle9[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle9[i].scale = this.rand.NextDouble() * 1.5;
 				this.particle9[i].alphavalue = 0.25f;
@@ -563,7 +563,7 @@ namespace WindowsGame2
 			for (int i = 0; i < maxswirls; i++)
 			{
 				this.particle10[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\swirl"));
-				this.particle10[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle10[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle10[i].rotate = this.rand.NextDouble() / 300.0;
 				this.particle10[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle10[i].alphavalue = 0.005f;
@@ -577,7 +577,7 @@ namespace WindowsGame2
 			for (int i = 0; i < maxsparks2; i++)
 			{
 				this.particle15[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle15"));
-				this.particle15[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle15[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle15[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle15[i].scale = this.rand.NextDouble();
 				this.particle15[i].vectorX = (float)(this.rand.Next(-100, 100) / 50);
@@ -586,7 +586,7 @@ namespace WindowsGame2
 			for (int i = 0; i < maxsparks3; i++)
 			{
 				this.particle16[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\particle16"));
-				this.particle16[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle16[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 				this.particle16[i].rotate = this.rand.NextDouble() / 100.0;
 				this.particle16[i].scale = this.rand.NextDouble();
 				this.particle16[i].vectorX = (float)(this.rand.Next(-100, 100) / 50);
@@ -609,7 +609,7 @@ namespace WindowsGame2
 				this.particle20[i] = new particleExplosion(this.Content.Load<Texture2D>("Sprites\\hoverparticle"));
 				this.particle20[i].scale = this.rand.NextDouble() * 2.0;
 				this.particle20[i].alphavalue = 1f;
-				this.particle20[i].rotationdraw = MathHelper.ToRadians((float)this.rand.Next(360));
+				this.particle20[i].rotationdraw = MathHelper.ToRadians(this.rand.Next(360));
 			}
 			this.mPlayOver = new GameObject(this.Content.Load<Texture2D>("Sprites\\Play"));
 			this.mPlay = new GameObject(this.Content.Load<Texture2D>("Sprites\\Play1"));
@@ -855,7 +855,7 @@ namespace WindowsGame2
 					for (int k = 0; k < 3; k++)
 					{
 						j++;
-						this.uMenuLocked2[j].position.X = this.uMenuLocked[i].position.X - 2f + 24f * (float)k;
+						this.uMenuLocked2[j].position.X = this.uMenuLocked[i].position.X - 2f + 24f * k;
 						this.uMenuLocked2[j].position.Y = this.uMenuLocked[i].position.Y + 72f;
 					}
 				}
@@ -944,7 +944,7 @@ namespace WindowsGame2
 			// Values above 25 go past the range MediaPlayer accepts.
 			MediaPlayer.Play(this.song);
 			MediaPlayer.IsRepeating = true;
-			MediaPlayer.Volume = (float)this.mus / 25f;
+			MediaPlayer.Volume = this.mus / 25f;
 		}
 	}
 }

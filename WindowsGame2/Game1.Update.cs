@@ -265,7 +265,7 @@ namespace WindowsGame2
             {
                 // The float casts keep this from truncating to 0. For example, score 75 of
                 // scoreneeded 150 gives 0.5 for the progress bar width.
-                numProgress = new Vector2((float)score / (float)scoreneeded, 0.7f);
+                numProgress = new Vector2(score / scoreneeded, 0.7f);
             }
             // A level is won by score only when no boss is active. Setting gameover below makes
             // this block run only once per level, since it requires !gameover.
@@ -1514,7 +1514,7 @@ namespace WindowsGame2
                                             // upgradeValue2 = 10 (the shop cap) adds 3. Reaching
                                             // 100 clamps heat, locks firing through isOverheated,
                                             // and sets a 60-frame cooling delay instead of 12.
-                                            overheated = overheated + 8f - (float)upgradeValue2 / 2;
+                                            overheated = overheated + 8f - upgradeValue2 / 2;
                                             if (overheated >= 100)
                                             {
                                                 overheated = 100;
@@ -1639,7 +1639,7 @@ namespace WindowsGame2
                                         // example, at upgradeValue1 = 0 it adds 12, and at 10 it
                                         // adds 4. Both outcomes set coolTimer to 60, so heat never
                                         // starts falling until a second after the last white shot.
-                                        overheated = overheated + 12f - (float)upgradeValue1 / 1.25f;
+                                        overheated = overheated + 12f - upgradeValue1 / 1.25f;
 
                                         if (overheated >= 100)
                                         {
