@@ -157,7 +157,7 @@ namespace WindowsGame2
                 {
                     particle5[i].alive = true;
                     particle5[i].position.X = 640;
-                    particle5[i].position.Y = 720;
+                    particle5[i].position.Y = ScreenHeight;
                 }
             }
         }

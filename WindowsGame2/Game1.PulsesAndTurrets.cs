@@ -115,7 +115,7 @@ namespace WindowsGame2
 
                     // Leaving below Y 720 kills the treasure. The -90 X bound is always covered by
                     // the -10 bound checked just after.
-                    if (treasures[i].position.Y > 720 || treasures[i].position.X < -90)
+                    if (treasures[i].position.Y > ScreenHeight || treasures[i].position.X < -90)
                     {
                         treasures[i].alive = false;
                     }
@@ -185,7 +185,7 @@ namespace WindowsGame2
                 treasures2[i].position.X -= 3;
                 treasures3[i].position.X -= 3;
 
-                if (treasures[i].position.Y > 720 || treasures[i].position.X < -90)
+                if (treasures[i].position.Y > ScreenHeight || treasures[i].position.X < -90)
                 {
                     treasures[i].alive = false;
                 }

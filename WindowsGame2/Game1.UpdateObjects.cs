@@ -983,7 +983,7 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                         }
                     }
                     // Removed once below ScreenHeight or past X -90 on the left.
-                    if (planet1[i].position.Y > ScreenHeight + 0 || planet1[i].position.X < -90)
+                    if (planet1[i].position.Y > ScreenHeight || planet1[i].position.X < -90)
                     {
                         planet1[i].alive = false;
                     }

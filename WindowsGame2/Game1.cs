@@ -48,7 +48,7 @@ namespace WindowsGame2
         private const int maxshardfire = 100;
         private const int maxgunburst = 250;
 
-        // The back buffer's height, as Initialize sets it.
+        // The back buffer's height.
         private const int ScreenHeight = 720;
 
 
@@ -536,7 +536,7 @@ namespace WindowsGame2
             this.Components.Add(new GamerServicesComponent(this));
 
             graphics.PreferredBackBufferWidth = 1280;
-            graphics.PreferredBackBufferHeight = 720;
+            graphics.PreferredBackBufferHeight = ScreenHeight;
             graphics.PreferMultiSampling = true;
             // Applies the 1280x720 multisampled back buffer before base.Initialize loads content
             // against it.
