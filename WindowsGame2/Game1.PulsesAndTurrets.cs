@@ -348,8 +348,8 @@ namespace WindowsGame2
 
 
 
-                        // The boss hit box is trimmed from the sprite by fixed amounts. The boss3active version below replaces
-                        // it with a different box.
+                        // The boss hit box is trimmed from the sprite by fixed amounts. The boss3active
+                        // version below replaces it with a different box.
                         Microsoft.Xna.Framework.Rectangle planetrect2 = new Microsoft.Xna.Framework.Rectangle((int)boss1.position.X - 200, (int)boss1.position.Y - 70,
                     boss1.sprite.Width - 100, boss1.sprite.Height - 350);
 

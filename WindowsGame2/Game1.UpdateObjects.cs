@@ -999,7 +999,7 @@ planet1[i].sprite.Width - 64, planet1[i].sprite.Height - 64);
                         // orbit is in 3..11.
                         planet1[i].orbit = rand.Next(3, 12);
                         // Raising upgradeValue4 narrows the X range and moves the Y range closer
-                        // to the screen. Both rand.Next calls need min <= max, which sets
+                        // to the screen. Both rand.Next calls need min <= max, which gives
                         // upgradeValue4 an upper limit.
                         planet1[i].position = new Vector2(rand.Next(200, 3600 - (int)upgradeValue4 * 20), rand.Next(-1051 + ((int)upgradeValue4 * 100), -50));
                         planet1[i].rotation = 0f;
